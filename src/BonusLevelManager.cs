@@ -56,7 +56,7 @@ public class BonusLevelManager : MonoBehaviour
         {
 
             // Each bonus screen opens with the info pop-up, and the game is paused.
-            PopUpRenderer.instance.renderPopUp(Constants.bonusLevelInfo, delayRendering: true, pause: true);
+            PopUpRenderer.instance.renderPopUp(Constants.bonusLevelInfo, withAnimation: true, pauseGame: true);
         }
     }
 
@@ -168,7 +168,7 @@ public class BonusLevelManager : MonoBehaviour
         }
         else
         {
-            PopUpRenderer.instance.renderPopUp(Constants.bonusLevelEnd, delayRendering: false, pause: true);
+            PopUpRenderer.instance.renderPopUp(Constants.bonusLevelEnd, withAnimation: false, pauseGame: true);
         }
         invokePostEndEvent();
         // Cleared only after the post-end event, so handlers there still see the round as active.

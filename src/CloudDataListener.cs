@@ -1,8 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using GooglePlayGames.BasicApi;
 
-public class CloudDataListener
+public class CloudDataListener : OnStateLoadedListener
 {
 
     public void OnStateSaved(bool success, int slot) {

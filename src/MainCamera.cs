@@ -121,9 +121,8 @@ public class MainCamera : MonoBehaviour {
             cloudInitialized();
         }
 
-        // The move to the main menu runs only when some screen was already set before the delay
-        // ends.
-        if (screen != MainCameraScreen.INITIAL) {
+        // The move to the main menu runs only when no screen was set before the delay ends.
+        if (screen == MainCameraScreen.INITIAL) {
             // Temporarily faster first move; speed is put back to 6 after it so later moves keep
             // the normal pace.
             screenMoveAnimation[0].speed = 3;

@@ -96,10 +96,7 @@ public class ObjectPooler : MonoBehaviour
 			{
 				GameObject instantiatedObject=getGameObject(gameObjectName);
 
-				if(!autoActivate)
-				{
-					instantiatedObject.SetActive(false);
-				}
+				instantiatedObject.SetActive(autoActivate);
 
 				nameVsActiveGameObjectMap[gameObjectName].Add(instantiatedObject.GetInstanceID(), instantiatedObject);
 

@@ -7,7 +7,7 @@ public class Operation : MonoBehaviour{
 
 	public static Dictionary<int, Operation> operationMap; 
 
-	public OperationType operation = OperationType.Add;
+	public OperationType operation = OperationType.ADDITION;
 	public LevelTaskData taskData;
 
 	public int operand = 1;
@@ -30,6 +30,15 @@ public class Operation : MonoBehaviour{
 			taskData = new LevelTaskData(operation, operand, false);
 		}
 
+		addToCache();
+		setTaskData(taskData);
+	}
+
+	/// <summary>
+	/// Shows a task: its label, sized to its length, and its colour.
+	/// </summary>
+	public void setTaskData(LevelTaskData newTaskData){
+		taskData = newTaskData;
 		numberText.text = taskData.getLabel();
 		// Shrinks text for longer labels, with a minimum of 35: a 2-character label gets 75, and a
 		// 5-character label would get 30 and is clamped to 35.
@@ -38,7 +47,6 @@ public class Operation : MonoBehaviour{
 			fontSize = 35;
 		numberText.fontSize = fontSize;
 
-		addToCache();
 		refreshColor();
 	}	
 

@@ -67,7 +67,7 @@ public class PopUpRenderer : MonoBehaviour
 			Client.SendScreenHit(string.Concat(Constants.popUpPostFix, ":", popUpPrefabName));
 
 			//Create a new PopUpHolder according to the PopUp Prefab if it isn't InGame Resume. The thing is always called Once per popUp
-			GameObject popUpHolder = ObjectPooler.instance.requestGameObject(Constants.popUpHolder, flag:true);
+			GameObject popUpHolder = ObjectPooler.instance.requestGameObject(Constants.popUpHolder, autoActivate:true);
 			popUpHolder.transform.SetParent(uiCanvas.transform);
 			popUpHolder.transform.localPosition = Vector3.zero; 
 			popUpHolder.transform.localScale = Vector3.zero;
@@ -114,7 +114,7 @@ public class PopUpRenderer : MonoBehaviour
 		GameObject popUp = null;
 		try
 		{
-			popUp = ObjectPooler.instance.requestGameObject(popUpPrefabName, flag:true);
+			popUp = ObjectPooler.instance.requestGameObject(popUpPrefabName, autoActivate:true);
 			GameObject containerObject = popUpHolder.transform.FindChild(Constants.container).gameObject;
 			popUp.transform.SetParent(containerObject.transform);
 			popUp.transform.localPosition = Vector3.zero; 

@@ -61,6 +61,7 @@ public class RatingHelper : MonoBehaviour {
 		// The tag is always "true", whatever flag is passed.
 		OneSignal.SendTag("gameRated", true.ToString());
 		PlayerPrefs.SetString(Constants.isGameRated, flag.ToString());
+		PopUpRenderer.instance.destroyPopUp(Constants.rateGame + Constants.popUpPostFix, true, true);
 	}
 
 
@@ -69,5 +70,6 @@ public class RatingHelper : MonoBehaviour {
 		this.isGameRateDeclined = flag;
 		OneSignal.SendTag("gameRated", false.ToString());
 		PlayerPrefs.SetString(Constants.isGameRateDeclined, flag.ToString());
+		PopUpRenderer.instance.destroyPopUp(Constants.rateGame + Constants.popUpPostFix, true, true);
 	}
 }

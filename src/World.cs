@@ -43,10 +43,9 @@ public class World {
     static World tempWorld = null;
 
     /// <summary>
-    /// Starts as an empty in-memory map and not null. Because of that, the load branch in
-    /// restoreUserBehaviorParameters is skipped unless this is cleared first.
+    /// Starts as null, so the first world built loads the saved map from DataManager.
     /// </summary>
-    static IDictionary worldPersistenceProperties = new Dictionary<string, int>();
+    static IDictionary worldPersistenceProperties = null;
 
     public World(WorldDifficulty difficulty,
                     string worldID,
@@ -271,8 +270,8 @@ public class World {
     }
 
     /// <summary>
-    /// Moves one changed world toward its place in the ascending list with a single swap. This
-    /// assumes the other entries are already sorted.
+    /// Moves one changed world to its place in the ascending list by adjacent swaps. This assumes
+    /// the other entries are already sorted.
     /// </summary>
     public static void sortDifficulty(WorldDifficulty difficulty, int indexChanged) {
         List<World> difficultyWorlds = getWorlds(difficulty);
@@ -286,16 +285,14 @@ public class World {
         for (; difficultyWorlds.Count > i && weightedSuccessRatio > difficultyWorlds[i].weightedSuccessRatio; i++) ;
         i--;
         if (i > indexChanged) {
-            swap(difficultyWorlds, indexChanged, i);
+            for (int k = indexChanged; k < i; k++) swap(difficultyWorlds, k, k + 1);
         } else {
             int j = indexChanged - 1;
             // Searches the other way when the value did not move up. It stops at the first entry
             // that is not larger.
             for (; j >= 0 && weightedSuccessRatio < difficultyWorlds[j].weightedSuccessRatio; j--) ;
             j++;
-            if (j < indexChanged) {
-                swap(difficultyWorlds, indexChanged, j);
-            }
+            for (int k = indexChanged; k > j; k--) swap(difficultyWorlds, k, k - 1);
         }
     }
 

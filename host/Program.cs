@@ -1,0 +1,184 @@
+// Part of the start program, which does Unity's part (the editor's and the player's) for the game:
+// reads the options, registers the scenes, then runs frames and reads commands, one a line.
+//   dotnet run --project host -- [--seed N] [--prefs FILE] [--cloud FILE] [SCRIPT]
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static class Program
+    {
+        static readonly Vector2 centre = new Vector2(Screen.width / 2f, Screen.height / 2f);
+
+        public static int Main(string[] args)
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            string script = null;
+            int seed = 0;
+            for (int i = 0; i < args.Length; i++)
+            {
+                switch (args[i])
+                {
+                    case "--seed": seed = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
+                    case "--prefs": EngineHost.prefsFile = args[++i]; break;
+                    case "--cloud": GooglePlayGames.PlayGamesPlatform.cloudFile = args[++i]; break;
+                    default: script = args[i]; break;
+                }
+            }
+            EngineHost.seed = seed;
+            Scenes.registerAll();
+
+            TextReader input = script == null ? Console.In : new StreamReader(script);
+            string line;
+            while ((line = input.ReadLine()) != null)
+            {
+                int hash = line.IndexOf('#');
+                string command = (hash >= 0 ? line.Substring(0, hash) : line).Trim();
+                if (command.Length == 0) continue;
+                Console.WriteLine("> " + command);
+                try
+                {
+                    run(command.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("! " + command + ": " + e.GetType().Name + ": " + e.Message);
+                }
+            }
+            return 0;
+        }
+
+        static void run(string[] w)
+        {
+            string arg = w.Length > 1 ? w[1] : null;
+            switch (w[0])
+            {
+                case "scene":
+                    int index = arg == "splash" ? Scenes.Splash : arg == "main" ? Scenes.Main : arg == "movie" ? Scenes.Movie : -1;
+                    if (index < 0) { Console.WriteLine("! unknown scene: " + arg); return; }
+                    EngineHost.loadScene(index);
+                    break;
+                case "wait":
+                    EngineHost.run(float.Parse(arg, CultureInfo.InvariantCulture));
+                    break;
+                case "swipe":
+                    {
+                        Vector2 step = arg == "left" ? new Vector2(-100, 0) : arg == "right" ? new Vector2(100, 0)
+                            : arg == "up" ? new Vector2(0, 100) : arg == "down" ? new Vector2(0, -100) : Vector2.zero;
+                        if (step == Vector2.zero) { Console.WriteLine("! unknown direction: " + arg); return; }
+                        if (!startPoint(w, 2, out Vector2 start)) return;
+                        touch(start, step, 4);
+                        break;
+                    }
+                case "drag":
+                    {
+                        if (arg != "left" && arg != "right") { Console.WriteLine("! unknown direction: " + arg); return; }
+                        touch(centre, new Vector2(arg == "left" ? -10 : 10, 0), 40);
+                        break;
+                    }
+                case "tap":
+                    {
+                        if (!startPoint(w, 1, out Vector2 at)) return;
+                        touch(at, Vector2.zero, 0);
+                        break;
+                    }
+                case "click":
+                    {
+                        GameObject go = find(arg, g => g.GetComponent<Button>() != null);
+                        if (go == null) { Console.WriteLine("! no active " + arg + " with a Button"); return; }
+                        Button b = go.GetComponent<Button>();
+                        if (!b.interactable) { Console.WriteLine("! " + arg + " is not interactable"); return; }
+                        b.onClick.Invoke();
+                        break;
+                    }
+                case "key":
+                    if (arg != "escape") { Console.WriteLine("! unknown key: " + arg); return; }
+                    EngineHost.pressKey(KeyCode.Escape);
+                    EngineHost.step();
+                    break;
+                case "contact":
+                    {
+                        GameObject number = find("TappyNumber", g => true);
+                        GameObject other = find(arg, g => true);
+                        if (number == null) { Console.WriteLine("! no active TappyNumber"); return; }
+                        if (other == null) { Console.WriteLine("! no active " + arg); return; }
+                        EngineHost.deliverTrigger(number, other);
+                        EngineHost.step();
+                        break;
+                    }
+                case "offline": EngineHost.internetReachable = false; break;
+                case "online": EngineHost.internetReachable = true; break;
+                case "print": print(); break;
+                default: Console.WriteLine("! unknown command: " + w[0]); break;
+            }
+        }
+
+        // The newest active scene object of that name that passes the test, else null.
+        static GameObject find(string name, Func<GameObject, bool> test)
+        {
+            if (name == null) return null;
+            return EngineHost.sceneObjects().LastOrDefault(g => g.name == name && g.activeInHierarchy && test(g));
+        }
+
+        // The screen point under the named object (w[at]), or the screen centre when none is named.
+        static bool startPoint(string[] w, int at, out Vector2 point)
+        {
+            point = centre;
+            if (w.Length <= at) return true;
+            GameObject go = find(w[at], g => true);
+            if (go == null) { Console.WriteLine("! no active " + w[at]); return false; }
+            Camera camera = Camera.main;
+            if (camera == null) { Console.WriteLine("! no camera"); return false; }
+            point = camera.WorldToScreenPoint(go.transform.position);
+            return true;
+        }
+
+        // One finger: Began at start, `moves` frames Moved by step each, Ended at the last point,
+        // then a frame with no touch.
+        static void touch(Vector2 start, Vector2 step, int moves)
+        {
+            Vector2 p = start;
+            EngineHost.setTouch(TouchPhase.Began, p);
+            EngineHost.step();
+            for (int i = 0; i < moves; i++)
+            {
+                p += step;
+                EngineHost.setTouch(TouchPhase.Moved, p);
+                EngineHost.step();
+            }
+            EngineHost.setTouch(TouchPhase.Ended, p);
+            EngineHost.step();
+            EngineHost.step();
+        }
+
+        static void print()
+        {
+            if (EngineHost.currentScene == Scenes.Main)
+            {
+                MainCameraScreen screen = MainCamera.getScreen();
+                bool pack = MainCamera.levelPackProps.ContainsKey(screen);
+                Console.WriteLine("screen: " + screen + (pack ? " page " + MainCamera.levelPackProps[screen].currentScreenId : ""));
+                LoadingBar loading = EngineHost.sceneObjects().Select(g => g.GetComponent<LoadingBar>()).FirstOrDefault(b => b != null);
+                if (loading != null) Console.WriteLine("loading bar: " + (loading.enabled ? "glowing" : "stopped"));
+            }
+            else Console.WriteLine("scene: " + EngineHost.currentSceneName);
+            if (Camera.main != null) Console.WriteLine("camera: " + Camera.main.transform.position);
+            Console.WriteLine("level: " + (GenericLevel.getCurrentLevelID() ?? "none"));
+            PopUpRenderer popUps = PopUpRenderer.instance;
+            var names = popUps != null && popUps.popUps != null ? popUps.popUps.Select(p => p.name).ToList() : new List<string>();
+            Console.WriteLine("popups: " + (names.Count == 0 ? "none" : string.Join(", ", names)));
+            foreach (GameObject go in EngineHost.sceneObjects())
+            {
+                if (!go.activeInHierarchy) continue;
+                foreach (Text t in go.GetComponents<Text>())
+                    if (t.enabled) Console.WriteLine("text " + go.name + ": " + t.text);
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// A level of the social screen. It opens once its social action is done (its DataKey saved
+/// true); until then a click opens the pop-up that asks for that action.
+/// </summary>
+public class SocialLevelButton : MonoBehaviour {
+
+	public string levelID;
+	public DataKey actionKey;
+	public string actionPopUp;
+	public Image lockImage;
+
+	void Awake() {
+		FBManager.OnPostTried += handlePostTried;
+	}
+
+	void OnDestroy() {
+		FBManager.OnPostTried -= handlePostTried;
+	}
+
+	void OnEnable() {
+		checkLevelState();
+	}
+
+	private void handlePostTried(bool success) {
+		checkLevelState();
+	}
+
+	public void checkLevelState() {
+		lockImage.enabled = !isOpen();
+	}
+
+	private bool isOpen() {
+		return DataManager.instance != null && DataManager.instance.loadBoolData(actionKey);
+	}
+
+	public void onClick() {
+		if (isOpen()) {
+			LevelButton.openLevel(levelID);
+		} else {
+			PopUpRenderer.instance.renderPopUp(actionPopUp, true, true, false);
+		}
+	}
+}
