@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+
+// Runs the built start in a process of its own with a command script and returns what it printed:
+// the game keeps static state for the life of a process, as on a phone.
+public static class HostRun
+{
+    static readonly string testOutput = AppContext.BaseDirectory;
+    // tests/bin/<Configuration>/net10.0/ -> the repository root and the configuration.
+    static readonly string configuration = new DirectoryInfo(testOutput).Parent.Name;
+    static readonly string root = new DirectoryInfo(testOutput).Parent.Parent.Parent.Parent.FullName;
+
+    public static string Run(string script, params string[] options)
+    {
+        return run(Path.Combine(root, "host", "bin", configuration, "net10.0", "Host.dll"), script, options);
+    }
+
+    /// <summary>The start with the billing stand-in answering paid (the tests' own call).</summary>
+    public static string RunPaid(string script, params string[] options)
+    {
+        return run(Path.Combine(root, "tests", "PaidRun", "bin", configuration, "net10.0", "PaidRun.dll"), script, options);
+    }
+
+    /// <summary>A fresh file path for --prefs or --cloud.</summary>
+    public static string TempFile(string name)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        return Path.Combine(dir, name);
+    }
+
+    static string run(string dll, string script, string[] options)
+    {
+        string scriptFile = TempFile("script.txt");
+        File.WriteAllText(scriptFile, script);
+        ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+        info.ArgumentList.Add(dll);
+        foreach (string option in options) info.ArgumentList.Add(option);
+        info.ArgumentList.Add(scriptFile);
+        using (Process process = Process.Start(info))
+        {
+            var error = process.StandardError.ReadToEndAsync();
+            string output = process.StandardOutput.ReadToEnd();
+            if (!process.WaitForExit(300000)) { process.Kill(); throw new TimeoutException(script); }
+            return output + error.Result;
+        }
+    }
+
+    /// <summary>The lines printed by the nth `print` (0 = first, -1 = last).</summary>
+    public static List<string> Print(string output, int n = -1)
+    {
+        List<List<string>> prints = new List<List<string>>();
+        List<string> current = null;
+        foreach (string line in output.Split('\n').Select(l => l.TrimEnd('\r')))
+        {
+            if (line.StartsWith("> ")) current = line == "> print" ? new List<string>() : null;
+            if (current != null && line == "> print") prints.Add(current);
+            else if (current != null) current.Add(line);
+        }
+        return prints[n < 0 ? prints.Count + n : n];
+    }
+
+    /// <summary>The value after "key: " in a print, or null.</summary>
+    public static string Value(List<string> print, string key)
+    {
+        string line = print.FirstOrDefault(l => l.StartsWith(key + ": "));
+        return line == null ? null : line.Substring(key.Length + 2);
+    }
+}
