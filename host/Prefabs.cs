@@ -218,7 +218,7 @@ namespace Host
             GameObject r = root(Constants.numberDisplayButton);
             r.AddComponent<Image>();
             box(r, 1.5f, 1.5f);
-            r.AddComponent<NumberButton>().numberText = text("Number", r.transform, "", default, 30);
+            r.AddComponent<NumberButton>().numberText = text("FallingNumber", r.transform, "", default, 30);
             register(r, 6);
         }
 
@@ -260,7 +260,7 @@ namespace Host
                 Operation operation = op.AddComponent<Operation>();
                 operation.operation = operations[i].type;
                 operation.operand = operations[i].operand;
-                operation.numberText = text("Label", op.transform, "");
+                operation.numberText = text(op.name + "Label", op.transform, "");
                 operation.background = op.AddComponent<Image>();
                 operation.collider2d = box(op, 1f, 1f, true);
             }

@@ -168,11 +168,29 @@ namespace Host
                 if (loading != null) Console.WriteLine("loading bar: " + (loading.enabled ? "glowing" : "stopped"));
             }
             else Console.WriteLine("scene: " + EngineHost.currentSceneName);
+            LogoMover logo = EngineHost.sceneObjects().Select(g => g.GetComponent<LogoMover>()).FirstOrDefault(m => m != null);
+            if (logo != null) Console.WriteLine("logo: alpha " + logo.spriteRenderer.color.a.ToString("0.00") + " at " + logo.transform.localPosition);
             if (Camera.main != null) Console.WriteLine("camera: " + Camera.main.transform.position);
             Console.WriteLine("level: " + (GenericLevel.getCurrentLevelID() ?? "none"));
             PopUpRenderer popUps = PopUpRenderer.instance;
             var names = popUps != null && popUps.popUps != null ? popUps.popUps.Select(p => p.name).ToList() : new List<string>();
             Console.WriteLine("popups: " + (names.Count == 0 ? "none" : string.Join(", ", names)));
+            var hubs = EngineHost.sceneObjects().Where(g => g.activeInHierarchy && g.GetComponent<Hub>() != null).Select(g => g.name + " " + g.transform.localPosition).ToList();
+            if (EngineHost.currentScene == Scenes.Main) Console.WriteLine("hubs: " + (hubs.Count == 0 ? "none" : string.Join(", ", hubs)));
+            PlayerLevelUIManager rank = PlayerLevelUIManager.instance;
+            if (rank != null && rank.gameObject.activeInHierarchy) Console.WriteLine("rank bar: " + rank.progressBar.fillAmount.ToString("0.###"));
+            foreach (LevelInfoColor info in EngineHost.sceneObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<LevelInfoColor>()).Where(c => c != null))
+                Console.WriteLine("level info: tint " + info.background.color + ", number at y " + info.transform.parent.GetComponentInChildren<InitialNumberPositioner>().transform.localPosition.y.ToString("0"));
+            foreach (GameWinButtonParent win in EngineHost.sceneObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<GameWinButtonParent>()).Where(c => c != null))
+                Console.WriteLine("win buttons: " + string.Join(", ", win.transform.Cast<Transform>().Where(t => t.gameObject.activeSelf).Select(t => t.name + " " + t.localPosition)));
+            if (EngineHost.currentScene == Scenes.Main && MainCamera.getScreen() == MainCameraScreen.GAME && CenterDisplay.instance != null)
+                Console.WriteLine("orbit: " + CenterDisplay.instance.orbitTransform.localScale.x.ToString("0.00") + "; operations: "
+                    + string.Join(", ", FunctionButton.functionButtons.Values.Select(f => f.direction + " " + f.operation.numberText.text + " " + f.operation.background.color)));
+            GameObject arrow = GameSessionManager.instance != null ? GameSessionManager.instance.swipeObject : null;
+            if (arrow != null && arrow.activeInHierarchy)
+                Console.WriteLine("hint: arrow z " + arrow.transform.rotation.eulerAngles.z + ", hand at " + arrow.GetComponent<SwipeObject>().handObject.transform.localPosition);
+            foreach (UIParticleEmitter emitter in EngineHost.sceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<UIParticleEmitter>()))
+                Console.WriteLine("particles " + emitter.name + ": " + emitter.particles.Values.Count(p => p.gameObject.activeSelf) + " live, " + emitter.particles.Count + " used");
             foreach (GameObject go in EngineHost.sceneObjects())
             {
                 if (!go.activeInHierarchy) continue;

@@ -150,7 +150,8 @@ namespace Host
 
         static Hub hub(string name, Vector3 at)
         {
-            Hub h = make(name, null, at).AddComponent<Hub>();
+            // Placed at its hidden spot: it slides in from there on its first screen.
+            Hub h = make(name, null, at + new Vector3(0, 30, 0)).AddComponent<Hub>();
             h.visiblePosition = at;
             h.invisiblePosition = at + new Vector3(0, 30, 0);
             return h;
@@ -237,8 +238,9 @@ namespace Host
             socialLevel(s, 3, DataKey.FB_SHARED, Constants.confirmShare, new Vector3(2, 2, 0));
 
             TwitterSignButton sign = buttonWith<TwitterSignButton>("TwitterSignButton", s, new Vector3(0, -1, 0));
-            foreach (string part in new[] { "SignInView", "SignOutControl", "ProfilePicture" })
-                image(part, sign.transform).gameObject.tag = "switch";
+            text("SignInView", sign.transform, "Sign in with Twitter").gameObject.tag = "switch";
+            text("SignOutControl", sign.transform, "Sign out").gameObject.tag = "switch";
+            image("ProfilePicture", sign.transform).gameObject.tag = "switch";
             buttonOf(sign).onClick.AddListener(sign.onClick);
 
             TweetButton tweet = buttonWith<TweetButton>("TweetButton", s, new Vector3(0, -4, 0));
@@ -332,7 +334,7 @@ namespace Host
             GameObject go = make(name, parent, at);
             NumberTarget target = go.AddComponent<NumberTarget>();
             target.background = go.AddComponent<Image>();
-            target.numberText = text("Label", go.transform, "", default, 30);
+            target.numberText = text(name + "Label", go.transform, "", default, 30);
             target.tickImage = image("Tick", go.transform);
             target.wrongImage = image("Cross", go.transform);
             return target;
@@ -443,15 +445,15 @@ namespace Host
             movie.gPlayNumber = hiddenImage("GPlayNumber", board);
             movie.targetNumber = hiddenImage("TargetNumber", board);
             movie.targetText = text("TargetText", board, "TARGET");
-            movie.finalText = text("FinalText", board, "2");
-            movie.initialText = text("InitialText", board, "7");
+            movie.finalText = text("FinalText", board, "7");
+            movie.initialText = text("InitialText", board, "2");
             movie.operationsText = text("OperationsText", board, "OPERATIONS");
 
-            GameObject initial = text("InitialNumber", board, "7", default, 60).gameObject;
+            GameObject initial = text("InitialNumber", board, "2", default, 60).gameObject;
             initial.AddComponent<MovieInitialNumber>();
             movie.initialNumber = inactive(initial);
             GameObject final = make("FinalNumber", board);
-            final.AddComponent<Text>().text = "2";
+            final.AddComponent<Text>().text = "7";
             movie.finalNumber = inactive(final);
 
             GameObject placeholder(int n) => inactive(image("Operation" + n, board).gameObject);

@@ -129,16 +129,21 @@ public class GameSessionManager : MonoBehaviour {
 
 	/// <summary>
 	/// The completion opens the next level a frame later, once the level end has been scored
-	/// against the levels unlocked before it.
+	/// against the levels unlocked before it. The pack pans to the next level only when this
+	/// completion unlocked it (not on a replay, nor for the always-open daily levels).
 	/// </summary>
 	private IEnumerator recordCompletion(GenericLevel level) {
 		yield return null;
+		GenericLevel nextLevel = GenericLevel.getLevel(GenericLevel.getNextLevel(level.getLevelID()));
+		bool nextWasLocked = nextLevel != null && !nextLevel.isUnlocked();
 		level.markCompleted();
 		if (FTEManager.instance != null && !FTEManager.instance.isTutorialLevelNotFirstTime) {
 			FTEManager.instance.isTutorialLevelNotFirstTime = true;
 			MatManager.instance.reportTutorialCompleted();
 		}
-		LevelButton.setPreview(level);
+		if (nextWasLocked && nextLevel.isUnlocked()) {
+			LevelButton.setPreview(level);
+		}
 	}
 
 	private void handleGameFailure() {

@@ -27,10 +27,12 @@ public class GameStateBroadcaster : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Back from the game screen to the screen it was opened from.
+	/// Back from the game screen to the screen it was opened from; past level 50 the rate pop-up
+	/// may open there.
 	/// </summary>
 	public void loadCachedScreen() {
 		invokeScreenLoaded(MainCamera.cachedScreen ?? MainCameraScreen.LEVELPACKSELECT);
+		RatingHelper.instance.triggerCheckAndRender(false);
 	}
 
 	public static void invokeScreenLoaded(MainCameraScreen screen) {
@@ -41,6 +43,7 @@ public class GameStateBroadcaster : MonoBehaviour {
 	}
 
 	public static void invokeScreenUnloaded(MainCameraScreen screen) {
+		Debug.Log("screen unloaded: " + screen);
 		if (screenUnloaded != null) {
 			screenUnloaded(screen);
 		}
@@ -54,12 +57,14 @@ public class GameStateBroadcaster : MonoBehaviour {
 	}
 
 	public static void invokeGamePausedTrigger() {
+		Debug.Log("game paused");
 		if (gamePaused != null) {
 			gamePaused();
 		}
 	}
 
 	public static void invokeGameResumedTrigger() {
+		Debug.Log("game resumed");
 		if (gameResumed != null) {
 			gameResumed();
 		}

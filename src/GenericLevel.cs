@@ -35,7 +35,11 @@ public class GenericLevel {
 	private readonly int levelNumber;
 	private readonly string levelID;
 
-	public GenericLevel(long finalNumber, long initialNumber, LevelTaskData leftTask, LevelTaskData rightTask, LevelTaskData upTask, LevelTaskData downTask,
+	/// <summary>
+	/// The start number comes first: LevelDataLoader labels it "goal value", but only read this way
+	/// does every level's shortest path match its three-star move limit.
+	/// </summary>
+	public GenericLevel(long initialNumber, long finalNumber, LevelTaskData leftTask, LevelTaskData rightTask, LevelTaskData upTask, LevelTaskData downTask,
 		int secondsToPrepare, int levelTime, int[] starSegments, int playerExperience, LevelType levelType, bool persistent = true) {
 		this.finalNumber = finalNumber;
 		this.initialNumber = initialNumber;
@@ -313,7 +317,7 @@ public class GenericLevel {
 	}
 
 	private static void copyAsDaily(GenericLevel source) {
-		new GenericLevel(source.finalNumber, source.initialNumber, source.taskData[TouchDirection.Left], source.taskData[TouchDirection.Right],
+		new GenericLevel(source.initialNumber, source.finalNumber, source.taskData[TouchDirection.Left], source.taskData[TouchDirection.Right],
 			source.taskData[TouchDirection.Up], source.taskData[TouchDirection.Down], source.secondsToPrepare, source.levelTime,
 			source.starSegments, source.playerExperience, LevelType.DAILY);
 	}

@@ -112,11 +112,12 @@ public class LevelButton : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Waits for the camera to reach the pack page, then pans from the finished level to this one.
+	/// Waits for the camera's move to the pack page to end (it snaps onto the page), then pans from
+	/// the finished level to this one; started earlier, the two moves hold the camera between them.
 	/// </summary>
 	private IEnumerator previewAfterMove(string fromLevelID, MainCameraScreen screen) {
 		Transform cameraTransform = MainCamera.instance.transform;
-		while (Vector3.Distance(cameraTransform.localPosition, MainCamera.screenPositionMap[screen]) > 0.05f) {
+		while (Vector3.Distance(cameraTransform.localPosition, MainCamera.screenPositionMap[screen]) > 0.001f) {
 			yield return null;
 		}
 		Debug.Log("preview: " + fromLevelID + " to " + levelID);

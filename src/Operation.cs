@@ -66,8 +66,13 @@ public class Operation : MonoBehaviour{
 	void refreshColor(){
 
 		// Probes the task with 10: a result below 10 counts as lowering the value, while an equal
-		// result (such as adding zero) gets the positive colours.
-		long result = this.taskData.getTask()(10);
+		// result (such as adding zero) gets the positive colours. A division that leaves a remainder
+		// of 10 is refused by the task; it lowers the value all the same.
+		long result = 0;
+		try{
+			result = this.taskData.getTask()(10);
+		}catch(UnityException){
+		}
 
 		if(result < 10){
 			background.color = negativeBGColor;

@@ -49,6 +49,56 @@ public static class HostRun
         }
     }
 
+    /// <summary>The start reading commands from standard input, so that a test can run another start
+    /// (another device) while this one waits.</summary>
+    public static Live Start(params string[] options)
+    {
+        ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+        info.ArgumentList.Add(Path.Combine(root, "host", "bin", configuration, "net10.0", "Host.dll"));
+        foreach (string option in options) info.ArgumentList.Add(option);
+        return new Live(Process.Start(info));
+    }
+
+    public sealed class Live
+    {
+        readonly Process process;
+        readonly System.Text.StringBuilder output = new System.Text.StringBuilder();
+        int printsSent, printsRead;
+
+        internal Live(Process process)
+        {
+            this.process = process;
+            process.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (output) { output.AppendLine(e.Data); if (e.Data == "> print") printsRead++; } };
+            process.ErrorDataReceived += (sender, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+        }
+
+        /// <summary>Sends the commands and a `print`, and returns once the start has run them.</summary>
+        public void Send(string script)
+        {
+            process.StandardInput.Write(script + "\nprint\n");
+            process.StandardInput.Flush();
+            printsSent++;
+            DateTime end = DateTime.Now.AddMinutes(2);
+            while (true)
+            {
+                lock (output) if (printsRead >= printsSent) return;
+                if (DateTime.Now > end) { process.Kill(); throw new TimeoutException(script); }
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Ends the input and returns everything the start printed.</summary>
+        public string Finish()
+        {
+            process.StandardInput.Close();
+            if (!process.WaitForExit(300000)) { process.Kill(); throw new TimeoutException("live start"); }
+            process.WaitForExit();
+            lock (output) return output.ToString();
+        }
+    }
+
     /// <summary>The lines printed by the nth `print` (0 = first, -1 = last).</summary>
     public static List<string> Print(string output, int n = -1)
     {

@@ -144,7 +144,8 @@ namespace GooglePlayGames
                 if (!slots.TryGetValue(slot, out s)) slots[slot] = s = new Slot();
                 long seen;
                 byte[] toStore = local;
-                if (s.Data != null && (!seenVersions.TryGetValue(slot, out seen) || seen != s.Version))
+                bool conflict = s.Data != null && (!seenVersions.TryGetValue(slot, out seen) || seen != s.Version);
+                if (conflict)
                 {
                     Console.WriteLine("[PlayGames] conflict in slot " + slot + ": version " + s.Version + " saved elsewhere; asking the game to resolve");
                     toStore = listener.OnStateConflict(slot, local, s.Data) ?? local;
@@ -154,6 +155,8 @@ namespace GooglePlayGames
                 seenVersions[slot] = s.Version;
                 WriteSlots(slots);
                 Console.WriteLine("[PlayGames] save slot " + slot + ": " + (toStore == null ? 0 : toStore.Length) + " bytes, version " + s.Version);
+                // As the service does, a resolved conflict hands the resolved data back to the game.
+                if (conflict) listener.OnStateLoaded(true, slot, toStore);
                 listener.OnStateSaved(true, slot);
             });
         }

@@ -823,6 +823,7 @@ namespace UnityEngine
                 Debug.LogWarning("deliverTrigger: " + other.name + " has no Collider2D");
                 return;
             }
+            if (!collider.enabled) return; // a disabled collider touches nothing
             foreach (Component c in target.components.ToArray())
                 if (c is MonoBehaviour m && !m.destroyed && m.enableCalled) Call(m, "OnTriggerEnter2D", collider, true);
         }

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+// The store, the inventories and the ads: purchases through the billing stand-in (unpaid, or paid
+// only through HostRun.RunPaid) and the premium pop-up's watched ad (issue 10).
+public class StoreTests
+{
+    // The standard pack with PREMIUM_1 open (FREE_6 completed), its premium pop-up showing.
+    const string premiumPopUp = "scene splash\nwait 8\nclick EnglishButton\nwait 1\nclick MenuPlayButton\nwait 2\n"
+        + "click StandardPackButton\nwait 3\nclick PREMIUM_1\nwait 2\n";
+
+    // A prefs file whose save map has the free levels completed up to FREE_6 (GenericLevel's
+    // "lastUnlocked_" entry), so that PREMIUM_1, built after it, is unlocked.
+    static string premiumUnlockedPrefs()
+    {
+        var map = new Dictionary<string, object> { { "lastUnlocked_FREE", 6L } };
+        string file = HostRun.TempFile("prefs.json");
+        File.WriteAllText(file, "{\"saveDataMap\":{\"type\":\"string\",\"value\":\""
+            + Convert.ToBase64String(Helpers.convertMapToByteArray(map)) + "\"}}");
+        return file;
+    }
+
+    // The output from the first line that starts with `from` on.
+    static string after(string output, string from)
+    {
+        return output.Substring(output.IndexOf("\n" + from) + 1);
+    }
+
+    [Fact]
+    public void APurchaseAnsweredUnpaidGivesNothingAndLeavesPremiumLocked()
+    {
+        string output = HostRun.Run(premiumPopUp + "click BuyPremiumButton\nwait 1\nclick BuyUndosButton\nwait 1\nprint\n"
+            + "click PacksButton\nwait 2\nclick Pack1Button\nwait 2\nclick PACK1_1\nwait 1\n", "--seed", "1", "--prefs", premiumUnlockedPrefs());
+        Assert.Contains("[Billing] premium_license: cancelled, not paid", output);
+        Assert.Contains("[Billing] undos_5: cancelled, not paid", output);
+        Assert.DoesNotContain("paid;", output);
+        var print = HostRun.Print(output);
+        Assert.Equal("LEVELPACKSTANDARD page 0", HostRun.Value(print, "screen"));
+        Assert.Equal("DailyPremiumPopUp", HostRun.Value(print, "popups"));
+        Assert.Equal("Purchase cancelled", HostRun.Value(print, "text Message"));
+        Assert.Equal("0", HostRun.Value(print, "text Undos"));
+        Assert.Equal("0", HostRun.Value(print, "text Stars"));
+        Assert.Contains("level pack not bought: PACK1_1", output);
+    }
+
+    [Fact]
+    public void ATestPaidPremiumOpensAPremiumLevel()
+    {
+        string output = HostRun.RunPaid(premiumPopUp + "click BuyPremiumButton\nwait 2\nprint\nclick PREMIUM_1\nwait 1\n"
+            + "click BuyUndosButton\nwait 1\nprint\n", "--seed", "1", "--prefs", premiumUnlockedPrefs());
+        Assert.Contains("[Billing] premium_license: paid; owns com.teldenor.premium", output);
+        Assert.Equal("none", HostRun.Value(HostRun.Print(output, 0), "popups"));
+        var print = HostRun.Print(output, 1);
+        Assert.Equal("GAME", HostRun.Value(print, "screen"));
+        Assert.Equal("PREMIUM_1", HostRun.Value(print, "level"));
+        Assert.Equal("LevelInfoPopUp", HostRun.Value(print, "popups"));
+        Assert.Equal("5", HostRun.Value(print, "text Undos"));
+    }
+
+    [Fact]
+    public void AWatchedAdOpensThePremiumLevelInfo()
+    {
+        // The back key is muted while the survey is open.
+        string output = HostRun.Run(premiumPopUp + "click WatchAdButton\nwait 0.5\nkey escape\nwait 3\nprint\n",
+            "--seed", "1", "--prefs", premiumUnlockedPrefs());
+        Assert.DoesNotContain("screen loaded", after(output, "> key escape").Split("ad completed: PollFish")[0]);
+        var print = HostRun.Print(output);
+        Assert.Equal("GAME", HostRun.Value(print, "screen"));
+        Assert.Equal("PREMIUM_1", HostRun.Value(print, "level"));
+        Assert.Equal("LevelInfoPopUp", HostRun.Value(print, "popups"));
+    }
+
+    [Fact]
+    public void AFailedAdRestoresTheBackKey()
+    {
+        // Offline no survey is available: the ad fails at once.
+        string output = HostRun.Run("offline\n" + premiumPopUp + "click WatchAdButton\nwait 1\nkey escape\nwait 1\n",
+            "--seed", "1", "--prefs", premiumUnlockedPrefs());
+        Assert.Contains("ad failed: PollFish", output);
+        Assert.Contains("screen loaded", after(output, "> key escape"));
+    }
+}
