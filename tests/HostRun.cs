@@ -32,6 +32,20 @@ public static class HostRun
         return Path.Combine(dir, name);
     }
 
+    /// <summary>
+    /// A prefs file for --prefs holding the given PlayerPrefs entries (JSON members such as
+    /// "\"key\":{\"type\":\"int\",\"value\":1}") and, when given, the game's save map in its own encoding.
+    /// </summary>
+    public static string Prefs(Dictionary<string, object> saveMap, params string[] entries)
+    {
+        List<string> members = new List<string>(entries);
+        if (saveMap != null)
+            members.Add("\"saveDataMap\":{\"type\":\"string\",\"value\":\"" + Convert.ToBase64String(Helpers.convertMapToByteArray(saveMap)) + "\"}");
+        string file = TempFile("prefs.json");
+        File.WriteAllText(file, "{" + string.Join(",", members) + "}");
+        return file;
+    }
+
     static string run(string dll, string script, string[] options)
     {
         string scriptFile = TempFile("script.txt");

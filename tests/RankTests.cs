@@ -14,9 +14,7 @@ public class RankTests
     // A prefs file whose store holds that points balance.
     static string pointsPrefs(int points)
     {
-        string file = HostRun.TempFile("prefs.json");
-        File.WriteAllText(file, "{\"soomla.balance.currency_points\":{\"type\":\"int\",\"value\":" + points + "}}");
-        return file;
+        return HostRun.Prefs(null, "\"soomla.balance.currency_points\":{\"type\":\"int\",\"value\":" + points + "}");
     }
 
     [Fact]

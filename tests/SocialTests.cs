@@ -87,10 +87,7 @@ wait 2
     // game's own encoding.
     static string preparedPrefs()
     {
-        string prefs = HostRun.TempFile("prefs.json");
-        string map = Convert.ToBase64String(Helpers.convertMapToByteArray(new Dictionary<string, object> { { "lastUnlocked_FREE", 51L } }));
-        File.WriteAllText(prefs, "{\"saveDataMap\":{\"type\":\"string\",\"value\":\"" + map + "\"},\"languageFirstTime\":{\"type\":\"int\",\"value\":1}}");
-        return prefs;
+        return HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 51L } }, "\"languageFirstTime\":{\"type\":\"int\",\"value\":1}");
     }
 
     const string PlayAndGoBack = "wait 2\nclick LevelPlayButton\nwait 2\nclick BackButton\nwait 2\nprint\n";
@@ -118,8 +115,7 @@ wait 2
     public void MatMarksAUserExistingOnlyOnce()
     {
         // A player who chose a language before MAT came in is marked existing, once.
-        string prefs = HostRun.TempFile("prefs.json");
-        File.WriteAllText(prefs, "{\"languageFirstTime\":{\"type\":\"int\",\"value\":1}}");
+        string prefs = HostRun.Prefs(null, "\"languageFirstTime\":{\"type\":\"int\",\"value\":1}");
         string first = HostRun.Run("scene splash\nwait 8\n", "--prefs", prefs);
         string second = HostRun.Run("scene splash\nwait 8\n", "--prefs", prefs);
         Assert.Contains("[MAT] existing user=True", first);

@@ -15,11 +15,7 @@ public class StoreTests
     // "lastUnlocked_" entry), so that PREMIUM_1, built after it, is unlocked.
     static string premiumUnlockedPrefs()
     {
-        var map = new Dictionary<string, object> { { "lastUnlocked_FREE", 6L } };
-        string file = HostRun.TempFile("prefs.json");
-        File.WriteAllText(file, "{\"saveDataMap\":{\"type\":\"string\",\"value\":\""
-            + Convert.ToBase64String(Helpers.convertMapToByteArray(map)) + "\"}}");
-        return file;
+        return HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 6L } });
     }
 
     // The output from the first line that starts with `from` on.
