@@ -31,6 +31,9 @@ namespace Host
             EngineHost.registerScene(Movie, "movie", buildMovie);
         }
 
+        // A root GameObject named after its one component, as the scene's managers are.
+        static T single<T>() where T : Component => make(typeof(T).Name, null).AddComponent<T>();
+
         static Transform screen(string name, Vector2 at, float z = 0f) => make(name, null, new Vector3(at.x, at.y, z)).transform;
 
         static UnityAction load(string screenName) => () => broadcaster.loadScreen(screenName);
@@ -54,11 +57,11 @@ namespace Host
         {
             Prefabs.registerAll();
 
-            make("TransitionHelper", null).AddComponent<TransitionHelper>();
-            make("DataManager", null).AddComponent<DataManager>();
-            broadcaster = make("GameStateBroadcaster", null).AddComponent<GameStateBroadcaster>();
-            make("LevelDataLoader", null).AddComponent<LevelDataLoader>();
-            make("BonusLevel1DataLoader", null).AddComponent<BonusLevel1DataLoader>();
+            single<TransitionHelper>();
+            single<DataManager>();
+            broadcaster = single<GameStateBroadcaster>();
+            single<LevelDataLoader>();
+            single<BonusLevel1DataLoader>();
 
             GameObject cameraObject = make("MainCamera", null, loadingSpot);
             cameraObject.tag = "MainCamera";
@@ -75,31 +78,19 @@ namespace Host
             sound.clips = new AudioClip[names.Length];
             for (int i = 0; i < names.Length; i++) sound.clips[i] = new AudioClip(names[i]);
 
-            make("FTEManager", null).AddComponent<FTEManager>();
-            make("ProgressMonitor", null).AddComponent<ProgressMonitor>();
-            make("RatingHelper", null).AddComponent<RatingHelper>();
-            make("CloudDataStore", null).AddComponent<CloudDataStore>();
-            make("DataStore", null).AddComponent<DataStore>();
-            make("StoreEventHandlers", null).AddComponent<StoreEventHandlers>();
-            make("PlayerLevelManager", null).AddComponent<PlayerLevelManager>();
-            make("AdManager", null).AddComponent<AdManager>();
-            make("PollFishManager", null).AddComponent<PollFishManager>();
-            make("AdMobBannerManager", null).AddComponent<AdMobBannerManager>();
-            make("MatManager", null).AddComponent<MatManager>();
-            make("FBManager", null).AddComponent<FBManager>();
-            make("TwitterManager", null).AddComponent<TwitterManager>();
-            languageHandler = make("TextLanguageHandler", null).AddComponent<TextLanguageHandler>();
+            single<FTEManager>(); single<ProgressMonitor>(); single<RatingHelper>(); single<CloudDataStore>();
+            single<DataStore>(); single<StoreEventHandlers>(); single<PlayerLevelManager>(); single<AdManager>();
+            single<PollFishManager>(); // Pollfish calls back by this GameObject's name
+            single<AdMobBannerManager>(); single<MatManager>(); single<FBManager>(); single<TwitterManager>();
+            languageHandler = single<TextLanguageHandler>();
             languageHandler.defaultFontAsset = new Font("Default");
             languageHandler.kannadaFontAsset = new Font("Kannada");
-            make("LevelEndManager", null).AddComponent<LevelEndManager>();
-            make("TouchTaskHandler", null).AddComponent<TouchTaskHandler>();
-            make("AndroidBackButtonListener", null).AddComponent<AndroidBackButtonListener>();
-            make("BonusLevelManager", null).AddComponent<BonusLevelManager>();
+            single<LevelEndManager>(); single<TouchTaskHandler>(); single<AndroidBackButtonListener>(); single<BonusLevelManager>();
             GameObject reporter = make("Reporter", null);
             reporter.AddComponent<Reporter>();
             reporter.AddComponent<ReporterGUI>();
 
-            GameSessionManager session = make("GameSessionManager", null).AddComponent<GameSessionManager>();
+            GameSessionManager session = single<GameSessionManager>();
 
             loadingScreen();
             mainMenuScreen();
@@ -118,8 +109,8 @@ namespace Host
             playerLevelUI(canvas.transform);
             // One return button, on the canvas over both bonus screens: each one listens to the back key.
             returnButton("BonusReturnButton", canvas.transform, new Vector3(-450, 850, 0));
-            make("PopUpRenderer", null).AddComponent<PopUpRenderer>().uiCanvas = canvas;
-            make("ObjectPooler", null).AddComponent<ObjectPooler>();
+            single<PopUpRenderer>().uiCanvas = canvas;
+            single<ObjectPooler>();
         }
 
         static void loadingScreen()
@@ -433,8 +424,8 @@ namespace Host
 
         static void buildMovie()
         {
-            make("TransitionHelper", null).AddComponent<TransitionHelper>();
-            make("TouchTaskHandler", null).AddComponent<TouchTaskHandler>();
+            single<TransitionHelper>();
+            single<TouchTaskHandler>();
             GameObject cameraObject = make("MovieCamera", null, new Vector3(-12.5f, 39.2f, -277f));
             cameraObject.tag = "MainCamera";
             cameraObject.AddComponent<Camera>();

@@ -18,7 +18,6 @@ namespace GoogleMobileAds.Api
     {
         readonly string adUnitId;
         bool shown;
-        bool destroyed;
 
         public event EventHandler<EventArgs> AdLoaded;
         public event EventHandler<EventArgs> AdFailedToLoad;
@@ -36,7 +35,6 @@ namespace GoogleMobileAds.Api
         {
             EngineHost.post(() =>
             {
-                if (destroyed) return;
                 if (Application.internetReachability == NetworkReachability.NotReachable)
                 {
                     Console.WriteLine("[AdMob] banner " + adUnitId + " failed to load: offline");
@@ -52,7 +50,6 @@ namespace GoogleMobileAds.Api
 
         public void Show()
         {
-            if (destroyed) return;
             shown = true;
             Console.WriteLine("[AdMob] banner shown");
             if (AdOpened != null) AdOpened(this, EventArgs.Empty);
@@ -61,18 +58,11 @@ namespace GoogleMobileAds.Api
         /// <summary>Hides the banner; the closing/closed events are raised only when it was shown.</summary>
         public void Hide()
         {
-            if (destroyed || !shown) return;
+            if (!shown) return;
             shown = false;
             Console.WriteLine("[AdMob] banner hidden");
             if (AdClosing != null) AdClosing(this, EventArgs.Empty);
             if (AdClosed != null) AdClosed(this, EventArgs.Empty);
-        }
-
-        public void Destroy()
-        {
-            destroyed = true;
-            shown = false;
-            Console.WriteLine("[AdMob] banner destroyed");
         }
     }
 }

@@ -38,14 +38,6 @@ namespace GooglePlayGames
             });
         }
 
-        public bool IsAuthenticated() { return signedIn; }
-
-        public void SignOut()
-        {
-            signedIn = false;
-            Console.WriteLine("[PlayGames] signed out");
-        }
-
         public void ShowLeaderboardUI(string leaderboardId)
         {
             ShowLeaderboardUI(leaderboardId, LeaderboardTimeSpan.AllTime, null);

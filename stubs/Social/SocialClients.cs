@@ -9,99 +9,62 @@ namespace SocialServices
 {
     public static class FacebookClient
     {
-        static readonly List<string> actions = new List<string>();
+        static readonly SocialAccount account = new SocialAccount("[Facebook]");
 
-        public static bool IsInitialized { get; private set; }
-        public static bool IsLoggedIn { get; private set; }
-
-        public static void Init(Action onInitialized)
-        {
-            EngineHost.post(() =>
-            {
-                IsInitialized = true;
-                Console.WriteLine("[Facebook] initialized");
-                if (onInitialized != null) onInitialized();
-            });
-        }
-
-        public static void LogIn(Action<bool> callback)
-        {
-            EngineHost.post(() =>
-            {
-                IsLoggedIn = SocialNet.Online;
-                Console.WriteLine("[Facebook] log-in " + (IsLoggedIn ? "succeeded" : "failed: offline"));
-                if (callback != null) callback(IsLoggedIn);
-            });
-        }
-
-        public static void LogOut()
-        {
-            IsLoggedIn = false;
-            Console.WriteLine("[Facebook] logged out");
-        }
-
-        public static void Like(string pageId, Action<bool> callback)
-        {
-            SocialNet.Act("[Facebook]", "like page " + pageId, () => IsLoggedIn, actions, callback);
-        }
-
-        public static void Share(string message, Action<bool> callback)
-        {
-            SocialNet.Act("[Facebook]", "share \"" + message + "\"", () => IsLoggedIn, actions, callback);
-        }
+        public static void Init(Action onInitialized) { account.init(onInitialized); }
+        public static void LogIn(Action<bool> callback) { account.logIn(callback); }
+        public static void Like(string pageId, Action<bool> callback) { account.act("like page " + pageId, callback); }
+        public static void Share(string message, Action<bool> callback) { account.act("share \"" + message + "\"", callback); }
     }
 
     public static class TwitterClient
     {
-        static readonly List<string> posts = new List<string>();
+        static readonly SocialAccount account = new SocialAccount("[Twitter]");
 
-        public static bool IsInitialized { get; private set; }
-        public static bool IsLoggedIn { get; private set; }
+        public static void Init(Action onInitialized) { account.init(onInitialized); }
+        public static void LogIn(Action<bool> callback) { account.logIn(callback); }
+        public static void LogOut() { account.loggedIn = false; Console.WriteLine("[Twitter] logged out"); }
+        public static void Post(string status, Action<bool> callback) { account.act("post \"" + status + "\"", callback); }
+    }
 
-        public static void Init(Action onInitialized)
+    /// <summary>One service's session on this device: its log-in and the actions it recorded.</summary>
+    class SocialAccount
+    {
+        readonly string service;
+        readonly List<string> actions = new List<string>();
+        internal bool loggedIn;
+
+        internal SocialAccount(string service) { this.service = service; }
+
+        static bool Online { get { return Application.internetReachability != NetworkReachability.NotReachable; } }
+
+        internal void init(Action onInitialized)
         {
             EngineHost.post(() =>
             {
-                IsInitialized = true;
-                Console.WriteLine("[Twitter] initialized");
+                Console.WriteLine(service + " initialized");
                 if (onInitialized != null) onInitialized();
             });
         }
 
-        public static void LogIn(Action<bool> callback)
+        internal void logIn(Action<bool> callback)
         {
             EngineHost.post(() =>
             {
-                IsLoggedIn = SocialNet.Online;
-                Console.WriteLine("[Twitter] log-in " + (IsLoggedIn ? "succeeded" : "failed: offline"));
-                if (callback != null) callback(IsLoggedIn);
+                loggedIn = Online;
+                Console.WriteLine(service + " log-in " + (loggedIn ? "succeeded" : "failed: offline"));
+                if (callback != null) callback(loggedIn);
             });
         }
 
-        public static void LogOut()
-        {
-            IsLoggedIn = false;
-            Console.WriteLine("[Twitter] logged out");
-        }
-
-        public static void Post(string status, Action<bool> callback)
-        {
-            SocialNet.Act("[Twitter]", "post \"" + status + "\"", () => IsLoggedIn, posts, callback);
-        }
-    }
-
-    static class SocialNet
-    {
-        internal static bool Online { get { return Application.internetReachability != NetworkReachability.NotReachable; } }
-
         /// <summary>On a later frame: records the action and answers true when logged in and online, else false.</summary>
-        internal static void Act(string service, string what, Func<bool> loggedIn, List<string> record, Action<bool> callback)
+        internal void act(string what, Action<bool> callback)
         {
             EngineHost.post(() =>
             {
-                bool ok = loggedIn() && Online;
-                if (ok) record.Add(what);
-                Console.WriteLine(service + " " + what + (ok ? ": done" : ": failed, " + (loggedIn() ? "offline" : "not logged in")));
+                bool ok = loggedIn && Online;
+                if (ok) actions.Add(what);
+                Console.WriteLine(service + " " + what + (ok ? ": done" : ": failed, " + (loggedIn ? "offline" : "not logged in")));
                 if (callback != null) callback(ok);
             });
         }

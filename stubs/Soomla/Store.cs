@@ -39,7 +39,6 @@ namespace Soomla.Store
         public static event Action OnSoomlaStoreInitialized;
         /// <summary>currencyItemId, balance, amountAdded</summary>
         public static event Action<string, int, int> OnCurrencyBalanceChanged;
-        public static event Action<string> OnMarketPurchaseStarted;
         /// <summary>itemId, raised when the purchase was paid</summary>
         public static event Action<string> OnMarketPurchase;
         public static event Action<string> OnMarketPurchaseCancelled;
@@ -47,7 +46,6 @@ namespace Soomla.Store
 
         internal static void Initialized() { if (OnSoomlaStoreInitialized != null) OnSoomlaStoreInitialized(); }
         internal static void BalanceChanged(string id, int balance, int added) { if (OnCurrencyBalanceChanged != null) OnCurrencyBalanceChanged(id, balance, added); }
-        internal static void PurchaseStarted(string id) { if (OnMarketPurchaseStarted != null) OnMarketPurchaseStarted(id); }
         internal static void Purchased(string id) { if (OnMarketPurchase != null) OnMarketPurchase(id); }
         internal static void Cancelled(string id) { if (OnMarketPurchaseCancelled != null) OnMarketPurchaseCancelled(id); }
         internal static void UnexpectedError(string message) { if (OnUnexpectedStoreError != null) OnUnexpectedStoreError(message); }
@@ -57,7 +55,7 @@ namespace Soomla.Store
     {
         internal static IStoreAssets assets;
 
-        public static bool Initialized { get; private set; }
+        internal static bool Initialized { get; private set; }
 
         /// <summary>Answers on a later frame with StoreEvents.OnSoomlaStoreInitialized.</summary>
         public static void Initialize(IStoreAssets storeAssets)
@@ -111,14 +109,6 @@ namespace Soomla.Store
             SetBalance(itemId, balance, amount, "give " + amount);
         }
 
-        public static void TakeItem(string itemId, int amount)
-        {
-            RequireInitialized(itemId);
-            int old = PlayerPrefs.GetInt(balancePrefix + itemId, 0);
-            int balance = Math.Max(0, old - amount);
-            SetBalance(itemId, balance, balance - old, "take " + amount);
-        }
-
         public static bool NonConsumableItemExists(string productId)
         {
             RequireInitialized(productId);
@@ -140,7 +130,6 @@ namespace Soomla.Store
             }
             bool paid = StoreBilling.Paid;
             Console.WriteLine("[Billing] buy " + itemId + " (" + product.ProductId + ")");
-            StoreEvents.PurchaseStarted(itemId);
             EngineHost.post(() =>
             {
                 if (!paid)

@@ -34,9 +34,6 @@ namespace UnityEngine
             Engine.resources[path] = prefab;
         }
 
-        /// <summary>Makes Resources.Load(path) return a plain asset (Sprite, Font, AudioClip, ...).</summary>
-        public static void registerResource(string path, Object asset) => Engine.resources[path] = asset;
-
         /// <summary>Runs one frame of 1/60 s: posted actions, Start, FixedUpdate and physics, Update, coroutines, LateUpdate, OnGUI, destroys, scene activations.</summary>
         public static void step() => Engine.Step();
 
@@ -79,29 +76,10 @@ namespace UnityEngine
 
         private static int seedValue;
 
-        /// <summary>Same as setting `seed`.</summary>
-        public static void setSeed(int value) => seed = value;
-
         /// <summary>Calls OnTriggerEnter2D(other's Collider2D) on target's enabled scripts, when both are active.</summary>
         public static void deliverTrigger(GameObject target, GameObject other) => Engine.DeliverTrigger(target, other);
 
-        /// <summary>Calls OnApplicationPause(paused) on the scripts of every active GameObject.</summary>
-        public static void applicationPause(bool paused) => Engine.ApplicationPause(paused);
-
         /// <summary>All scene GameObjects (not assets), inactive ones too, in creation order.</summary>
         public static IEnumerable<GameObject> sceneObjects() => Engine.objects.ToArray();
-
-        /// <summary>A scene GameObject of that name, preferring an active one; inactive ones are found too.</summary>
-        public static GameObject findAny(string name)
-        {
-            GameObject inactive = null;
-            foreach (GameObject go in Engine.objects.ToArray())
-            {
-                if (go.name != name) continue;
-                if (go.activeInHierarchy) return go;
-                if (inactive == null) inactive = go;
-            }
-            return inactive;
-        }
     }
 }

@@ -262,8 +262,6 @@ namespace UnityEngine
                 Engine.EnabledChanged(this);
             }
         }
-
-        public bool isActiveAndEnabled => enabledValue && owner != null && Engine.IsLive(owner);
     }
 
     /// <summary>Position, rotation and scale in a parent chain.</summary>
@@ -410,13 +408,6 @@ namespace UnityEngine
         public int childCount => children.Count;
 
         public Transform GetChild(int index) => children[index];
-
-        public void SetAsLastSibling()
-        {
-            if (parentTransform == null) return;
-            parentTransform.children.Remove(this);
-            parentTransform.children.Add(this);
-        }
 
         /// <summary>The child (inactive ones too) at that name or "a/b" path, else null.</summary>
         public Transform Find(string name)

@@ -12,13 +12,11 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         [NonSerialized] private Vector2 velocityValue;
-        [NonSerialized] private float angularVelocityValue;
         [SerializeField] private float gravityScaleValue = 1f;
         [SerializeField] private bool isKinematicValue;
         [SerializeField] private float massValue = 1f;
 
         public Vector2 velocity { get => velocityValue; set => velocityValue = value; }
-        public float angularVelocity { get => angularVelocityValue; set => angularVelocityValue = value; }
         public float gravityScale { get => gravityScaleValue; set => gravityScaleValue = value; }
         public bool isKinematic { get => isKinematicValue; set => isKinematicValue = value; }
         public float mass { get => massValue; set => massValue = value > 0f ? value : 1e-4f; }
@@ -85,39 +83,18 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A circle of radius × the larger of lossyScale x and y around position + offset ⊙ lossyScale.</summary>
-    public class CircleCollider2D : Collider2D
-    {
-        [SerializeField] private float radiusValue = 0.5f;
-        [SerializeField] private Vector2 offsetValue = Vector2.zero;
-
-        public float radius { get => radiusValue; set => radiusValue = value; }
-        public Vector2 offset { get => offsetValue; set => offsetValue = value; }
-
-        internal override bool Contains(Vector2 point)
-        {
-            Vector3 scale = transform.lossyScale;
-            Vector3 p = transform.position;
-            var center = new Vector2(p.x + offsetValue.x * scale.x, p.y + offsetValue.y * scale.y);
-            float r = radiusValue * Math.Max(Math.Abs(scale.x), Math.Abs(scale.y));
-            return (point - center).sqrMagnitude <= r * r;
-        }
-    }
-
     public static class Physics2D
     {
         public static Vector2 gravity { get; set; } = new Vector2(0f, -9.81f);
 
         /// <summary>The enabled collider on an active object that contains the point, the last created winning; else null.</summary>
-        public static Collider2D OverlapPoint(Vector2 point) => OverlapPoint(point, ~0);
-
-        public static Collider2D OverlapPoint(Vector2 point, int layerMask)
+        public static Collider2D OverlapPoint(Vector2 point)
         {
             GameObject[] all = Engine.objects.ToArray();
             for (int i = all.Length - 1; i >= 0; i--)
             {
                 GameObject go = all[i];
-                if ((layerMask & (1 << go.layer)) == 0 || !Engine.IsLive(go)) continue;
+                if (!Engine.IsLive(go)) continue;
                 for (int j = go.components.Count - 1; j >= 0; j--)
                 {
                     if (go.components[j] is Collider2D c && c.enabled && c.Contains(point)) return c;

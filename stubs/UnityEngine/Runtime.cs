@@ -757,7 +757,6 @@ namespace UnityEngine
                         Vector3 p = go.transformComponent.position;
                         go.transformComponent.position = new Vector3(p.x + body.velocity.x * FrameSeconds, p.y + body.velocity.y * FrameSeconds, p.z);
                     }
-                    if (body.angularVelocity != 0f) body.rotation += body.angularVelocity * FrameSeconds;
                 }
             }
         }
@@ -826,16 +825,6 @@ namespace UnityEngine
             if (!collider.enabled) return; // a disabled collider touches nothing
             foreach (Component c in target.components.ToArray())
                 if (c is MonoBehaviour m && !m.destroyed && m.enableCalled) Call(m, "OnTriggerEnter2D", collider, true);
-        }
-
-        internal static void ApplicationPause(bool paused)
-        {
-            foreach (GameObject go in objects.ToArray())
-            {
-                if (!IsLive(go)) continue;
-                foreach (Component c in go.components.ToArray())
-                    if (c is MonoBehaviour m && m.awoken && !m.destroyed) Call(m, "OnApplicationPause", paused, true);
-            }
         }
     }
 

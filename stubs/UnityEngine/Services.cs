@@ -174,7 +174,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Returns the assets the host registered (EngineHost.registerPrefab / registerResource).</summary>
+    /// <summary>Returns the assets the host registered (EngineHost.registerPrefab).</summary>
     public static class Resources
     {
         public static Object Load(string path) => Engine.resources.TryGetValue(path, out Object o) && o ? o : null;

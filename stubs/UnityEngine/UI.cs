@@ -68,9 +68,7 @@ namespace UnityEngine.UI
         public virtual Color color { get => colorValue; set => colorValue = value; }
     }
 
-    public class MaskableGraphic : Graphic { }
-
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         [SerializeField] private string textValue = "";
         [SerializeField] private Font fontValue;
@@ -81,7 +79,7 @@ namespace UnityEngine.UI
         public int fontSize { get => fontSizeValue; set => fontSizeValue = value; }
     }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         [SerializeField] private Sprite spriteValue;
         [SerializeField] private float fillAmountValue = 1f;
