@@ -185,6 +185,7 @@ namespace Host
             message.gameObject.AddComponent<PremiumPopUpDisplay>().messageText = message;
             Text needed = text("StarsNeeded", r.transform, "", new Vector3(0, 100, 0), 40);
             needed.gameObject.AddComponent<StarsNeededTextUpdater>().starsNeededText = needed;
+            button("ClosePremiumButton", r.transform, () => PopUpRenderer.instance.destroyPopUp(Constants.dailyPremium + Constants.popUpPostFix, true, false), new Vector3(0, -400, 0));
             register(r, 1);
         }
 

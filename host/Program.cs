@@ -183,7 +183,7 @@ namespace Host
                 Console.WriteLine("level info: tint " + info.background.color + ", number at y " + info.transform.parent.GetComponentInChildren<InitialNumberPositioner>().transform.localPosition.y.ToString("0"));
             foreach (GameWinButtonParent win in EngineHost.sceneObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<GameWinButtonParent>()).Where(c => c != null))
                 Console.WriteLine("win buttons: " + string.Join(", ", win.transform.Cast<Transform>().Where(t => t.gameObject.activeSelf).Select(t => t.name + " " + t.localPosition)));
-            if (EngineHost.currentScene == Scenes.Main && MainCamera.getScreen() == MainCameraScreen.GAME && CenterDisplay.instance != null)
+            if ((EngineHost.currentScene == Scenes.Movie || EngineHost.currentScene == Scenes.Main && MainCamera.getScreen() == MainCameraScreen.GAME) && CenterDisplay.instance != null)
                 Console.WriteLine("orbit: " + CenterDisplay.instance.orbitTransform.localScale.x.ToString("0.00") + "; operations: "
                     + string.Join(", ", FunctionButton.functionButtons.Values.Select(f => f.direction + " " + f.operation.numberText.text + " " + f.operation.background.color)));
             GameObject arrow = GameSessionManager.instance != null ? GameSessionManager.instance.swipeObject : null;

@@ -66,6 +66,8 @@ public class FunctionButton : MonoBehaviour {
 	private void handleSwipe(int gameObjectInstanceID, Vector2 velocity, Vector2 initialPosition) {
 		if (GameSessionManager.instance != null) {
 			GameSessionManager.instance.applyTask(operation.taskData);
+		} else {
+			GameSessionManager.performTask(operation.taskData);
 		}
 	}
 }

@@ -2,7 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Runs a level: on game start it loads the current level, resets the moves and the time left and
+/// Runs a level: a level is loaded when it is opened (before its info pop-up shows) and again on
+/// game start only when it was played since; the start resets the moves and the time left and
 /// counts the time down each second while the game is not paused (at zero the game fails); a swipe
 /// applies its task to the current number. The game screen's and the level pop-ups' buttons (play,
 /// retry, next, next premium, share, hint) are wired here.
@@ -27,6 +28,7 @@ public class GameSessionManager : MonoBehaviour {
 	private bool isRunning;
 	private bool isPaused;
 	private bool controlsEnabledOnce;
+	private string premiumOfferLevelID;
 
 	void Awake() {
 		if (instance == null) {
@@ -82,7 +84,10 @@ public class GameSessionManager : MonoBehaviour {
 		timeStat.setValue(level.getTimeGiven(), true);
 		isRunning = true;
 		controlsEnabledOnce = false;
-		invokeLevelLoaded(level);
+		// Opening the level loaded it; a level played since is loaded again to reset it.
+		if (CenterDisplay.getCurrentNumber() != level.getInitialNumber()) {
+			invokeLevelLoaded(level);
+		}
 		StartCoroutine(countDown());
 		// Started without a pop-up in front, the controls come on at once.
 		if (!isPaused) {
@@ -176,17 +181,27 @@ public class GameSessionManager : MonoBehaviour {
 		if (!isRunning || isPaused) {
 			return;
 		}
+		if (performTask(task)) {
+			movesStat.incrementValueStep(true);
+		}
+	}
+
+	/// <summary>
+	/// Announces the task's new number, or refuses the move (false). The trailer, which runs no
+	/// level, swipes through this alone.
+	/// </summary>
+	public static bool performTask(LevelTaskData task) {
 		long newValue;
 		try {
 			newValue = task.getTask()(CenterDisplay.getCurrentNumber());
 		} catch (UnityException e) {
 			Debug.Log("move refused: " + e.Message);
-			return;
+			return false;
 		}
 		if (onMathPerformed != null) {
 			onMathPerformed(newValue);
 		}
-		movesStat.incrementValueStep(true);
+		return true;
 	}
 
 	/// <summary>
@@ -206,10 +221,16 @@ public class GameSessionManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The win pop-up's next: the next level of the same type, shown in its info pop-up.
+	/// The win pop-up's next: the next level of the same type, shown in its info pop-up, by the
+	/// same rules as its button on the pack (a social level also needs its action done).
 	/// </summary>
 	public void nextLevel() {
-		openAfterWin(GenericLevel.getNextLevel(GenericLevel.getCurrentLevelID()));
+		string levelID = GenericLevel.getNextLevel(GenericLevel.getCurrentLevelID());
+		if (SocialLevelButton.isLocked(levelID)) {
+			Debug.Log("level locked: " + levelID);
+			return;
+		}
+		LevelButton.openChecked(levelID, openAfterWin, offerPremium);
 	}
 
 	/// <summary>
@@ -222,6 +243,12 @@ public class GameSessionManager : MonoBehaviour {
 			openAfterWin(premiumLevelID);
 			return;
 		}
+		offerPremium(premiumLevelID);
+	}
+
+	private void offerPremium(string levelID) {
+		premiumOfferLevelID = levelID;
+		WatchAdButton.adWatched -= handlePremiumAdWatched;
 		WatchAdButton.adWatched += handlePremiumAdWatched;
 		WatchAdButton.fromWinScreen = true;
 		PopUpRenderer.instance.renderPopUp(Constants.dailyPremium, true, true, false);
@@ -229,7 +256,7 @@ public class GameSessionManager : MonoBehaviour {
 
 	private void handlePremiumAdWatched() {
 		WatchAdButton.adWatched -= handlePremiumAdWatched;
-		openAfterWin(GenericLevel.getNextLevel2(GenericLevel.getCurrentLevelID()));
+		openAfterWin(premiumOfferLevelID);
 	}
 
 	private void openAfterWin(string levelID) {
@@ -238,6 +265,7 @@ public class GameSessionManager : MonoBehaviour {
 		}
 		PopUpRenderer.instance.destroyPopUp(Constants.gameWin + Constants.popUpPostFix, false, false);
 		GenericLevel.setCurrentLevelID(levelID);
+		invokeLevelLoaded(GenericLevel.getCurrentLevel());
 		StartCoroutine(renderLevelInfo());
 	}
 

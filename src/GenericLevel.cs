@@ -285,7 +285,7 @@ public class GenericLevel {
 	}
 
 	/// <summary>
-	/// Builds the daily pack from the built-in free and pack-1 levels, picked by the UTC date:
+	/// Builds the daily pack from the built-in free levels, picked by the UTC date:
 	/// DAILY_1 and DAILY_3 are today's, DAILY_2 and DAILY_4 yesterday's. The days are kept under
 	/// TODAY_LEVEL and YESTERDAY_LEVEL; a new day clears the daily bests.
 	/// </summary>
@@ -296,7 +296,7 @@ public class GenericLevel {
 		long today = (long)(DateTime.UtcNow.Date - new DateTime(1970, 1, 1)).TotalDays;
 		long savedToday = DataManager.instance.loadLongData(DataKey.TODAY_LEVEL);
 		if (savedToday != today) {
-			DataManager.instance.saveData(DataKey.YESTERDAY_LEVEL, savedToday == today - 1 ? savedToday : today - 1);
+			DataManager.instance.saveData(DataKey.YESTERDAY_LEVEL, today - 1);
 			DataManager.instance.saveData(DataKey.TODAY_LEVEL, today);
 			IDictionary map = DataManager.instance.getMap();
 			for (int number = 1; number <= 4; number++) {
@@ -305,8 +305,7 @@ public class GenericLevel {
 			DataManager.instance.setMap(map);
 		}
 		long yesterday = DataManager.instance.loadLongData(DataKey.YESTERDAY_LEVEL);
-		List<GenericLevel> sources = new List<GenericLevel>(getLevels(LevelType.FREE));
-		sources.AddRange(getLevels(LevelType.PACK1));
+		List<GenericLevel> sources = getLevels(LevelType.FREE);
 		if (sources.Count == 0) {
 			return;
 		}

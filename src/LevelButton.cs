@@ -56,6 +56,14 @@ public class LevelButton : MonoBehaviour {
 	}
 
 	public void onClick() {
+		openChecked(levelID, openLevel, offerPremium);
+	}
+
+	/// <summary>
+	/// The rules of a level's button: an open, paid-for level is opened with open; a premium level
+	/// without premium is offered through offerPremium (its premium pop-up); otherwise nothing opens.
+	/// </summary>
+	public static void openChecked(string levelID, System.Action<string> open, System.Action<string> offerPremium) {
 		GenericLevel level = GenericLevel.getLevel(levelID);
 		if (level == null || !level.isUnlocked()) {
 			Debug.Log("level locked: " + levelID);
@@ -63,21 +71,29 @@ public class LevelButton : MonoBehaviour {
 		}
 		if (!isPaidFor(level)) {
 			if (level.getLevelType().Equals(LevelType.PREMIUM)) {
-				// A watched ad opens this level once: WatchAdButton then loads the game screen
-				// with its info pop-up.
-				GenericLevel.setCurrentLevelID(levelID);
-				WatchAdButton.fromWinScreen = false;
-				PopUpRenderer.instance.renderPopUp(Constants.dailyPremium, true, true, false);
+				offerPremium(levelID);
 			} else {
 				Debug.Log("level pack not bought: " + levelID);
 			}
 			return;
 		}
-		openLevel(levelID);
+		open(levelID);
+	}
+
+	/// <summary>
+	/// A watched ad opens this level once: WatchAdButton then loads the game screen with its info
+	/// pop-up.
+	/// </summary>
+	private static void offerPremium(string levelID) {
+		GenericLevel.setCurrentLevelID(levelID);
+		GameSessionManager.invokeLevelLoaded(GenericLevel.getCurrentLevel());
+		WatchAdButton.fromWinScreen = false;
+		PopUpRenderer.instance.renderPopUp(Constants.dailyPremium, true, true, false);
 	}
 
 	public static void openLevel(string levelID) {
 		GenericLevel.setCurrentLevelID(levelID);
+		GameSessionManager.invokeLevelLoaded(GenericLevel.getCurrentLevel());
 		GameStateBroadcaster.invokeScreenLoaded(MainCameraScreen.GAME);
 		PopUpRenderer.instance.renderPopUp(Constants.levelInfo, true, true, true);
 	}

@@ -234,6 +234,7 @@ public class MainCamera : MonoBehaviour {
 				} else {
 					GameStateBroadcaster.invokeScreenLoaded(MainCameraScreen.GAME);
 					GenericLevel.setCurrentLevelID(nextLevelID);
+					GameSessionManager.invokeLevelLoaded(GenericLevel.getCurrentLevel());
 					PopUpRenderer.instance.renderPopUp(Constants.levelInfo, false, false, false);
 				}
 			} else {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using System.Collections.Generic;
 
 /// <summary>
 /// A level of the social screen. It opens once its social action is done (its DataKey saved
@@ -7,12 +8,15 @@ using UnityEngine.UI;
 /// </summary>
 public class SocialLevelButton : MonoBehaviour {
 
+	private static Dictionary<string, SocialLevelButton> buttons = new Dictionary<string, SocialLevelButton>();
+
 	public string levelID;
 	public DataKey actionKey;
 	public string actionPopUp;
 	public Image lockImage;
 
 	void Awake() {
+		buttons[levelID] = this;
 		FBManager.OnPostTried += handlePostTried;
 	}
 
@@ -34,6 +38,13 @@ public class SocialLevelButton : MonoBehaviour {
 
 	private bool isOpen() {
 		return DataManager.instance != null && DataManager.instance.loadBoolData(actionKey);
+	}
+
+	/// <summary>
+	/// Whether the level is a social level whose action is not done yet.
+	/// </summary>
+	public static bool isLocked(string levelID) {
+		return levelID != null && buttons.ContainsKey(levelID) && !buttons[levelID].isOpen();
 	}
 
 	public void onClick() {

@@ -76,6 +76,25 @@ public class LevelTests
     }
 
     [Fact]
+    public void OpeningALevelLoadsItBehindItsInfoPopUp()
+    {
+        // FREE_2 (6 to 10) from its pack, won by four +1, then FREE_3 (19 to 9) by next: each info
+        // pop-up places its number by that level's orbit, with the level on the screen behind it.
+        string output = HostRun.Run(toStandardPack + "click FREE_2\nwait 2\nprint\nclick LevelPlayButton\nwait 1\n"
+            + "swipe left\nswipe left\nswipe left\nswipe left\nwait 12\nclick NextButton\nwait 2\nprint\n",
+            "--seed", "1", "--prefs", HostRun.Prefs(new System.Collections.Generic.Dictionary<string, object> { { "lastUnlocked_FREE", 1L } }));
+        var levels = new[] { ("FREE_2", "6", "+1 -2 -1 ×2", -145), ("FREE_3", "19", "+1 -1 ×2 ÷2", -169) };
+        for (int i = 0; i < 2; i++)
+        {
+            var print = HostRun.Print(output, i);
+            Assert.Equal(levels[i].Item1, HostRun.Value(print, "level"));
+            Assert.Contains("text CenterNumber: " + levels[i].Item2, print);
+            Assert.Equal(levels[i].Item3, string.Join(" ", print.Where(l => l.StartsWith("text Label: ")).Select(l => l.Substring(12))));
+            Assert.InRange(int.Parse(Regex.Match(HostRun.Value(print, "level info"), @"number at y (-\d+)").Groups[1].Value), levels[i].Item4 - 6, levels[i].Item4 + 6);
+        }
+    }
+
+    [Fact]
     public void MovesSetTheStarsARefusedMoveCountsNoneAndPointsStopAtZero()
     {
         // ÷2 of 5 is refused; then 16 moves (+1 -1 seven times, ×2, and after a wait -1) earn no

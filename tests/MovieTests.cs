@@ -25,6 +25,21 @@ public class MovieTests
         Assert.DoesNotContain(output.Split('\n'), l => l.StartsWith("[Error]") || l.StartsWith("[Exception]"));
     }
 
+    [Fact]
+    public void SwipesDuringTheHintsPlayTheDemoLevel()
+    {
+        // ×3 and +1 solve it (2, 6, 7) and the orbit shrinks; the swipes then go off, so the last
+        // one (+3) is refused. The trailer still runs to its end.
+        string output = HostRun.Run("scene movie\nwait 27\nswipe up\nwait 0.5\nprint\nswipe down\nswipe left\nwait 0.5\nprint\nwait 30\nprint\n");
+        var six = HostRun.Print(output, 0);
+        Assert.Contains("text CenterNumber: 6", six);
+        Assert.StartsWith("0.5", HostRun.Value(six, "orbit"));
+        Assert.Contains("[Log] game successful: FREE_1", output);
+        Assert.Contains("text CenterNumber: 7", HostRun.Print(output, 1));
+        Assert.Equal("(-9.5, 39.2, -277.0)", HostRun.Value(HostRun.Print(output), "camera"));
+        Assert.Contains("text CenterNumber: 7", HostRun.Print(output));
+    }
+
     // Wins FREE_1 (5 - 1 = 4, × 2 = 8, + 1 = 9) from the menu.
     const string winFree1 = "click MenuPlayButton\nwait 2\nclick StandardPackButton\nwait 2\nclick FREE_1\nwait 2\nclick LevelPlayButton\nwait 5\n"
         + "swipe right\nswipe up\nswipe left\n";

@@ -90,6 +90,19 @@ wait 2
         return HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 51L } }, "\"languageFirstTime\":{\"type\":\"int\",\"value\":1}");
     }
 
+    [Fact]
+    public void NextOpensNoSocialLevelWhoseActionIsNotDone()
+    {
+        // Tweeted, SOCIAL_2 (29 to 45) is won; SOCIAL_3 asks for a share that was never made.
+        string prefs = HostRun.Prefs(new Dictionary<string, object> { { "twitterTweeted", true } },
+            "\"languageFirstTime\":{\"type\":\"int\",\"value\":1}", "\"soomla.balance.currency_points\":{\"type\":\"int\",\"value\":3000}");
+        string output = HostRun.Run("scene splash\nwait 8\nclick SocialButton\nwait 2\nclick SOCIAL_2\nwait 2\nclick LevelPlayButton\nwait 1\n"
+            + "swipe left\nswipe up\nswipe left\nswipe right\nswipe up\nswipe left\nswipe down\nwait 17\nclick NextButton\nwait 2\nprint\n", "--seed", "1", "--prefs", prefs);
+        Assert.Contains("[Log] level locked: SOCIAL_3", output);
+        Assert.Equal("SOCIAL_2", HostRun.Value(HostRun.Print(output), "level"));
+        Assert.Equal("GameWinPopUp", HostRun.Value(HostRun.Print(output), "popups"));
+    }
+
     const string PlayAndGoBack = "wait 2\nclick LevelPlayButton\nwait 2\nclick BackButton\nwait 2\nprint\n";
 
     [Fact]

@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 
 // The store, the inventories and the ads: purchases through the billing stand-in (unpaid, or paid
-// only through HostRun.RunPaid) and the premium pop-up's watched ad (issue 10).
+// only through HostRun.RunPaid) and the premium pop-up's watched ad.
 public class StoreTests
 {
     // The standard pack with PREMIUM_1 open (FREE_6 completed), its premium pop-up showing.
@@ -25,20 +25,40 @@ public class StoreTests
     }
 
     [Fact]
-    public void APurchaseAnsweredUnpaidGivesNothingAndLeavesPremiumLocked()
+    public void APurchaseAnsweredUnpaidOrAPrefsEntryGivesNothingAndThePremiumPopUpCloses()
     {
-        string output = HostRun.Run(premiumPopUp + "click BuyPremiumButton\nwait 1\nclick BuyUndosButton\nwait 1\nprint\n"
-            + "click PacksButton\nwait 2\nclick Pack1Button\nwait 2\nclick PACK1_1\nwait 1\n", "--seed", "1", "--prefs", premiumUnlockedPrefs());
+        // The prefs file also claims premium, pack 1 and 50 undos in the store's own keys.
+        string prefs = HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 6L } },
+            "\"soomla.owned.com.teldenor.premium\":{\"type\":\"int\",\"value\":1}", "\"soomla.owned.com.teldenor.levelpack1\":{\"type\":\"int\",\"value\":1}",
+            "\"soomla.balance.currency_undos\":{\"type\":\"int\",\"value\":50}");
+        string output = HostRun.Run(premiumPopUp + "click BuyPremiumButton\nwait 1\nclick BuyUndosButton\nwait 1\nprint\nclick ClosePremiumButton\nwait 1\nprint\n"
+            + "click PacksButton\nwait 2\nclick Pack1Button\nwait 2\nclick PACK1_1\nwait 1\n", "--seed", "1", "--prefs", prefs);
         Assert.Contains("[Billing] premium_license: cancelled, not paid", output);
         Assert.Contains("[Billing] undos_5: cancelled, not paid", output);
         Assert.DoesNotContain("paid;", output);
-        var print = HostRun.Print(output);
+        var print = HostRun.Print(output, 0);
         Assert.Equal("LEVELPACKSTANDARD page 0", HostRun.Value(print, "screen"));
         Assert.Equal("DailyPremiumPopUp", HostRun.Value(print, "popups"));
         Assert.Equal("Purchase cancelled", HostRun.Value(print, "text Message"));
         Assert.Equal("0", HostRun.Value(print, "text Undos"));
         Assert.Equal("0", HostRun.Value(print, "text Stars"));
+        Assert.Equal("none", HostRun.Value(HostRun.Print(output, 1), "popups"));
         Assert.Contains("level pack not bought: PACK1_1", output);
+    }
+
+    [Fact]
+    public void NextOffersTheAdForAPremiumLevelWithoutPremium()
+    {
+        // PREMIUM_1 opened by a watched ad and won (0 to 23); PREMIUM_2 (after FREE_8) is open.
+        string output = HostRun.Run(premiumPopUp + "click WatchAdButton\nwait 4\nclick LevelPlayButton\nwait 1\n"
+            + "swipe right\nswipe up\nswipe left\nswipe right\nswipe up\nswipe up\nwait 17\nclick NextButton\nwait 2\nprint\nclick WatchAdButton\nwait 4\nprint\n",
+            "--seed", "1", "--prefs", HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 8L } }));
+        var next = HostRun.Print(output, 0);
+        Assert.Equal("PREMIUM_1", HostRun.Value(next, "level"));
+        Assert.Equal("DailyPremiumPopUp, GameWinPopUp", HostRun.Value(next, "popups"));
+        var watched = HostRun.Print(output, 1);
+        Assert.Equal("PREMIUM_2", HostRun.Value(watched, "level"));
+        Assert.Equal("LevelInfoPopUp", HostRun.Value(watched, "popups"));
     }
 
     [Fact]

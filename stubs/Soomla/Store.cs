@@ -1,6 +1,8 @@
 // Stand-in for the Soomla store and the market billing behind it. It does not reach the real store
-// or any market: balances and owned products are kept in PlayerPrefs, and every market purchase is
-// answered unpaid (cancelled) unless a test itself calls StoreBilling.answerPaidForTests(true).
+// or any market: the balances that play earns are kept in PlayerPrefs; what a paid purchase gives
+// (owned products, and the currency of a consumable product) is kept in memory for the run only, so
+// that nothing read from PlayerPrefs can own a product or give it. Every market purchase is answered
+// unpaid (cancelled) unless a test itself calls StoreBilling.answerPaidForTests(true).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -88,7 +90,8 @@ namespace Soomla.Store
     public static class StoreInventory
     {
         const string balancePrefix = "soomla.balance.";
-        const string ownedPrefix = "soomla.owned.";
+        static readonly HashSet<string> owned = new HashSet<string>();
+        static readonly Dictionary<string, int> boughtBalances = new Dictionary<string, int>();
 
         static void RequireInitialized(string itemId)
         {
@@ -99,20 +102,33 @@ namespace Soomla.Store
         public static int GetItemBalance(string itemId)
         {
             RequireInitialized(itemId);
-            return PlayerPrefs.GetInt(balancePrefix + itemId, 0);
+            return Balance(itemId);
+        }
+
+        // A currency that a market product gives is bought, never read from PlayerPrefs.
+        static bool IsBought(string currencyItemId)
+        {
+            foreach (MarketProduct p in SoomlaStore.assets.GetMarketProducts())
+                if (p.CurrencyItemId == currencyItemId) return true;
+            return false;
+        }
+
+        static int Balance(string itemId)
+        {
+            if (!IsBought(itemId)) return PlayerPrefs.GetInt(balancePrefix + itemId, 0);
+            return boughtBalances.TryGetValue(itemId, out int balance) ? balance : 0;
         }
 
         public static void GiveItem(string itemId, int amount)
         {
             RequireInitialized(itemId);
-            int balance = PlayerPrefs.GetInt(balancePrefix + itemId, 0) + amount;
-            SetBalance(itemId, balance, amount, "give " + amount);
+            SetBalance(itemId, Balance(itemId) + amount, amount, "give " + amount);
         }
 
         public static bool NonConsumableItemExists(string productId)
         {
             RequireInitialized(productId);
-            return PlayerPrefs.GetInt(ownedPrefix + productId, 0) == 1;
+            return owned.Contains(productId);
         }
 
         /// <summary>Buys a market product: the market answers on a later frame (unpaid unless a test said otherwise).</summary>
@@ -140,15 +156,13 @@ namespace Soomla.Store
                 }
                 if (product.NonConsumable)
                 {
-                    PlayerPrefs.SetInt(ownedPrefix + product.ProductId, 1);
-                    PlayerPrefs.Save();
+                    owned.Add(product.ProductId);
                     Console.WriteLine("[Billing] " + itemId + ": paid; owns " + product.ProductId);
                 }
                 else
                 {
                     Console.WriteLine("[Billing] " + itemId + ": paid; gives " + product.Amount + " " + product.CurrencyItemId);
-                    int balance = PlayerPrefs.GetInt(balancePrefix + product.CurrencyItemId, 0) + product.Amount;
-                    SetBalance(product.CurrencyItemId, balance, product.Amount, "purchase +" + product.Amount);
+                    SetBalance(product.CurrencyItemId, Balance(product.CurrencyItemId) + product.Amount, product.Amount, "purchase +" + product.Amount);
                 }
                 StoreEvents.Purchased(itemId);
             });
@@ -156,8 +170,12 @@ namespace Soomla.Store
 
         static void SetBalance(string itemId, int balance, int added, string what)
         {
-            PlayerPrefs.SetInt(balancePrefix + itemId, balance);
-            PlayerPrefs.Save();
+            if (IsBought(itemId)) boughtBalances[itemId] = balance;
+            else
+            {
+                PlayerPrefs.SetInt(balancePrefix + itemId, balance);
+                PlayerPrefs.Save();
+            }
             Console.WriteLine("[Store] " + itemId + " " + what + ": balance " + balance);
             StoreEvents.BalanceChanged(itemId, balance, added);
         }
