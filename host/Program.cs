@@ -1,5 +1,6 @@
 // Part of the start program, which does Unity's part (the editor's and the player's) for the game:
-// reads the options, registers the scenes, then runs frames and reads commands, one a line.
+// reads the options, registers the scenes, then runs frames and reads commands, one a line;
+// at the end of input it saves PlayerPrefs, as the player does when it quits.
 //   dotnet run --project host -- [--seed N] [--prefs FILE] [--cloud FILE] [SCRIPT]
 using System;
 using System.Collections.Generic;
@@ -51,6 +52,7 @@ namespace Host
                     Console.WriteLine("! " + command + ": " + e.GetType().Name + ": " + e.Message);
                 }
             }
+            PlayerPrefs.Save(); // Unity saves PlayerPrefs when the player quits
             return 0;
         }
 
@@ -114,6 +116,8 @@ namespace Host
                     }
                 case "offline": EngineHost.internetReachable = false; break;
                 case "online": EngineHost.internetReachable = true; break;
+                case "pause": EngineHost.applicationPause(true); break;
+                case "resume": EngineHost.applicationPause(false); break;
                 case "print": print(); break;
                 default: Console.WriteLine("! unknown command: " + w[0]); break;
             }
@@ -189,6 +193,9 @@ namespace Host
             GameObject arrow = GameSessionManager.instance != null ? GameSessionManager.instance.swipeObject : null;
             if (arrow != null && arrow.activeInHierarchy)
                 Console.WriteLine("hint: arrow z " + arrow.transform.rotation.eulerAngles.z + ", hand at " + arrow.GetComponent<SwipeObject>().handObject.transform.localPosition);
+            if (EngineHost.currentScene == Scenes.Main && MainCamera.getScreen() == MainCameraScreen.BONUSLEVEL2)
+                foreach (HandTapAnimator hand in EngineHost.sceneObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<HandTapAnimator>()).Where(h => h != null))
+                    Console.WriteLine("tap hand: " + hand.transform.localPosition);
             foreach (UIParticleEmitter emitter in EngineHost.sceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<UIParticleEmitter>()))
                 Console.WriteLine("particles " + emitter.name + ": " + emitter.particles.Values.Count(p => p.gameObject.activeSelf) + " live, " + emitter.particles.Count + " used");
             foreach (GameObject go in EngineHost.sceneObjects())

@@ -373,6 +373,8 @@ namespace Host
             tappy.rigidbody2d.isKinematic = true;
             tappy.rigidbody2d.gravityScale = 1;
             box(number);
+            // The first round's instruction: a hand tapping on the number (the offset in this screen's units).
+            make("TapHand", number.transform).AddComponent<HandTapAnimator>().offset = new Vector3(0.3f, 0.9f, 0);
             Text points = text("Bonus2Points", s, "0", new Vector3(0, 6, 0), 40);
             BonusLevel2PointsDisplay pointsDisplay = points.gameObject.AddComponent<BonusLevel2PointsDisplay>();
             pointsDisplay.pointsText = points;

@@ -126,6 +126,15 @@ public class BonusTests
     }
 
     [Fact]
+    public void TheTapHandTapsOnTheNumberDuringTheFirstRoundsInstruction()
+    {
+        string output = HostRun.Run(toBonusSelect + "click Bonus2Button\nwait 2\n" + playThroughAd + "print\nwait 0.75\nprint\n", "--seed", "1");
+        Assert.NotEqual(HostRun.Value(HostRun.Print(output, 0), "tap hand"), HostRun.Value(HostRun.Print(output, 1), "tap hand"));
+        Assert.NotNull(HostRun.Value(HostRun.Print(output, 1), "tap hand"));
+        Assert.DoesNotContain("course piece", output);
+    }
+
+    [Fact]
     public void TheWorldsCountsAreSavedAndRestoredByTheNextStart()
     {
         // The number touches the ground while WorldEasy2 is under it: WorldEasy2 fails, WorldEasy1 passed.

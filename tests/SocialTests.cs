@@ -112,6 +112,24 @@ wait 2
     }
 
     [Fact]
+    public void TheRatedAnswerIsKeptWhenTheRunEndsRightAfterIt()
+    {
+        string prefs = preparedPrefs();
+        string toLevel = "scene splash\nwait 8\nclick MenuPlayButton\nwait 2\nclick StandardPackButton\nwait 2\nclick FREE_52\n" + PlayAndGoBack;
+        Assert.Contains("RateGamePopUp", HostRun.Value(HostRun.Print(HostRun.Run(toLevel + "click RateButton\n", "--seed", "1", "--prefs", prefs)), "popups"));
+        Assert.DoesNotContain("RateGamePopUp", HostRun.Value(HostRun.Print(HostRun.Run(toLevel, "--seed", "1", "--prefs", prefs)), "popups"));
+    }
+
+    [Fact]
+    public void ResumeMeasuresASessionAndPauseSavesTheMapOnlyWhenItChanged()
+    {
+        string[] parts = HostRun.Run(Start + "resume\npause\nwait 0.1\npause\nwait 0.1\n").Split("> resume")[1].Split("> pause");
+        Assert.Contains("[MAT] session measured", parts[0]);
+        Assert.Contains("[PlayGames] save slot 0", parts[1]);
+        Assert.DoesNotContain("save slot", parts[2]);
+    }
+
+    [Fact]
     public void MatMarksAUserExistingOnlyOnce()
     {
         // A player who chose a language before MAT came in is marked existing, once.

@@ -79,6 +79,9 @@ namespace UnityEngine
         /// <summary>Calls OnTriggerEnter2D(other's Collider2D) on target's enabled scripts, when both are active.</summary>
         public static void deliverTrigger(GameObject target, GameObject other) => Engine.DeliverTrigger(target, other);
 
+        /// <summary>Calls OnApplicationPause(paused) on the enabled scripts of active scene objects, as Unity does when the app goes to the background (true) and comes back (false).</summary>
+        public static void applicationPause(bool paused) => Engine.ApplicationPause(paused);
+
         /// <summary>All scene GameObjects (not assets), inactive ones too, in creation order.</summary>
         public static IEnumerable<GameObject> sceneObjects() => Engine.objects.ToArray();
     }

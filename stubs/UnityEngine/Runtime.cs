@@ -826,6 +826,14 @@ namespace UnityEngine
             foreach (Component c in target.components.ToArray())
                 if (c is MonoBehaviour m && !m.destroyed && m.enableCalled) Call(m, "OnTriggerEnter2D", collider, true);
         }
+
+        internal static void ApplicationPause(bool paused)
+        {
+            foreach (GameObject go in objects.ToArray())
+                if (IsLive(go))
+                    foreach (Component c in go.components.ToArray())
+                        if (c is MonoBehaviour m && !m.destroyed && m.enableCalled) Call(m, "OnApplicationPause", paused, true);
+        }
     }
 
     /// <summary>Copies serialized fields from a component to its clone, as Instantiate does.</summary>
