@@ -144,6 +144,10 @@ namespace Host
             text("Title", r.transform, "Language", new Vector3(0, 200, 0), 50);
             button("EnglishButton", r.transform, () => Scenes.languageHandler.changeLanguage("en"), new Vector3(0, 0, 0));
             button("ChineseButton", r.transform, () => Scenes.languageHandler.changeLanguage("zh-TW"), new Vector3(0, -150, 0));
+            button("JapaneseButton", r.transform, () => Scenes.languageHandler.changeLanguage("ja"), new Vector3(0, -300, 0));
+            button("KoreanButton", r.transform, () => Scenes.languageHandler.changeLanguage("ko"), new Vector3(0, -450, 0));
+            button("RussianButton", r.transform, () => Scenes.languageHandler.changeLanguage("ru"), new Vector3(0, -600, 0));
+            button("KannadaButton", r.transform, () => Scenes.languageHandler.changeLanguage("kn"), new Vector3(0, -750, 0));
             register(r, 1);
         }
 

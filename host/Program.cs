@@ -195,7 +195,7 @@ namespace Host
             {
                 if (!go.activeInHierarchy) continue;
                 foreach (Text t in go.GetComponents<Text>())
-                    if (t.enabled) Console.WriteLine("text " + go.name + ": " + t.text);
+                    if (t.enabled) Console.WriteLine("text " + go.name + ": " + t.text + (t.font != null && t.font != TextLanguageHandler.defaultFont ? " (font " + t.font.name + ")" : ""));
             }
         }
     }

@@ -17,15 +17,16 @@ public class StartTests
     public void TheLanguagePopUpShowsOnAFirstRunOnlyAndItsChoiceIsKept()
     {
         string prefs = HostRun.TempFile("prefs.json");
-        string first = HostRun.Run("scene splash\nwait 8\nprint\nclick ChineseButton\nwait 1\nprint\n", "--prefs", prefs);
+        string first = HostRun.Run("scene splash\nwait 8\nprint\nclick KannadaButton\nwait 1\nprint\n", "--prefs", prefs);
         Assert.Equal("MAINMENU", HostRun.Value(HostRun.Print(first, 0), "screen"));
         Assert.Equal("LanguagePopUp", HostRun.Value(HostRun.Print(first, 0), "popups"));
         Assert.Equal("none", HostRun.Value(HostRun.Print(first, 1), "popups"));
 
-        string second = HostRun.Run("scene splash\nwait 8\nprint\n", "--prefs", prefs);
-        Assert.Equal("MAINMENU", HostRun.Value(HostRun.Print(second), "screen"));
-        Assert.Equal("none", HostRun.Value(HostRun.Print(second), "popups"));
-        Assert.Contains("loaded zh-TW", second);
+        string second = HostRun.Run("scene splash\nwait 8\nprint\nclick BonusButton\nwait 2\nclick Bonus1Button\nwait 2\nprint\n", "--prefs", prefs);
+        Assert.Equal("MAINMENU", HostRun.Value(HostRun.Print(second, 0), "screen"));
+        Assert.Equal("none", HostRun.Value(HostRun.Print(second, 0), "popups"));
+        // Kannada texts keep their case and take the Kannada font.
+        Assert.Equal("ಅಪವರ್ತ್ಯ (font Kannada)", HostRun.Value(HostRun.Print(second, 1), "text Name"));
     }
 
     static float cameraX(string output, int n) => float.Parse(HostRun.Value(HostRun.Print(output, n), "camera").Trim('(', ')').Split(',')[0], System.Globalization.CultureInfo.InvariantCulture);
