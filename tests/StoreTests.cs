@@ -27,10 +27,11 @@ public class StoreTests
     [Fact]
     public void APurchaseAnsweredUnpaidOrAPrefsEntryGivesNothingAndThePremiumPopUpCloses()
     {
-        // The prefs file also claims premium, pack 1 and 50 undos in the store's own keys.
+        // The prefs file also claims premium, pack 1 and 50 undos (bought, or spent below zero) in the
+        // store's own keys.
         string prefs = HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 6L } },
             "\"soomla.owned.com.teldenor.premium\":{\"type\":\"int\",\"value\":1}", "\"soomla.owned.com.teldenor.levelpack1\":{\"type\":\"int\",\"value\":1}",
-            "\"soomla.balance.currency_undos\":{\"type\":\"int\",\"value\":50}");
+            "\"soomla.balance.currency_undos\":{\"type\":\"int\",\"value\":50}", "\"soomla.balance.UndosSpent\":{\"type\":\"int\",\"value\":-50}");
         string output = HostRun.Run(premiumPopUp + "click BuyPremiumButton\nwait 1\nclick BuyUndosButton\nwait 1\nprint\nclick ClosePremiumButton\nwait 1\nprint\n"
             + "click PacksButton\nwait 2\nclick Pack1Button\nwait 2\nclick PACK1_1\nwait 1\n", "--seed", "1", "--prefs", prefs);
         Assert.Contains("[Billing] premium_license: cancelled, not paid", output);

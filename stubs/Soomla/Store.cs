@@ -1,7 +1,7 @@
 // Stand-in for the Soomla store and the market billing behind it. It does not reach the real store
 // or any market: the balances that play earns are kept in PlayerPrefs; what a paid purchase gives
 // (owned products, and the currency of a consumable product) is kept in memory for the run only, so
-// that nothing read from PlayerPrefs can own a product or give it. Every market purchase is answered
+// that nothing read from PlayerPrefs can own a product or give it, and no balance read is below zero. Every market purchase is answered
 // unpaid (cancelled) unless a test itself calls StoreBilling.answerPaidForTests(true).
 using System;
 using System.Collections.Generic;
@@ -115,7 +115,8 @@ namespace Soomla.Store
 
         static int Balance(string itemId)
         {
-            if (!IsBought(itemId)) return PlayerPrefs.GetInt(balancePrefix + itemId, 0);
+            // The store keeps no balance below zero, so a counter read back (undos spent) gives nothing.
+            if (!IsBought(itemId)) return Math.Max(0, PlayerPrefs.GetInt(balancePrefix + itemId, 0));
             return boughtBalances.TryGetValue(itemId, out int balance) ? balance : 0;
         }
 
