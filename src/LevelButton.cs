@@ -55,6 +55,14 @@ public class LevelButton : MonoBehaviour {
 		return true;
 	}
 
+	/// <summary>
+	/// Whether the level's button opens it at once: the level is open and, where it must be, paid for.
+	/// </summary>
+	public static bool opensLevel(string levelID) {
+		GenericLevel level = GenericLevel.getLevel(levelID);
+		return level != null && level.isUnlocked() && isPaidFor(level);
+	}
+
 	public void onClick() {
 		openChecked(levelID, openLevel, offerPremium);
 	}

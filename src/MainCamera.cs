@@ -229,7 +229,7 @@ public class MainCamera : MonoBehaviour {
                 string nextLevelID = GenericLevel.getNextLevel(currentLevel.getLevelID());
 				// Throws KeyNotFoundException if the level type has no entry in levelTypeScreen.
 				cachedScreen = levelTypeScreen[currentLevel.getLevelType()];
-				if (nextLevelID == null) {
+				if (nextLevelID == null || !LevelButton.opensLevel(nextLevelID)) {
 					GameStateBroadcaster.invokeScreenLoaded(cachedScreen.Value);
 				} else {
 					GameStateBroadcaster.invokeScreenLoaded(MainCameraScreen.GAME);

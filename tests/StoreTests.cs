@@ -48,6 +48,19 @@ public class StoreTests
     }
 
     [Fact]
+    public void AForcedBonusRoundAfterAPremiumLevelReturnsToThePackWithoutPremium()
+    {
+        // PREMIUM_1 (opened by the ad) pays 120 points: 700 + 120 passes Number Adder, whose
+        // forced round would otherwise return to the next level, PREMIUM_2.
+        string output = HostRun.Run(premiumPopUp + "click WatchAdButton\nwait 4\nclick LevelPlayButton\nwait 1\n"
+            + "swipe right\nswipe up\nswipe left\nswipe right\nswipe up\nswipe up\nwait 34\nclick BonusPlayButton\nwait 4\nswipe left NumberButton\nwait 56\nprint\n", "--seed", "1",
+            "--prefs", HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 8L } }, "\"soomla.balance.currency_points\":{\"type\":\"int\",\"value\":700}"));
+        Assert.Contains("rank up: ADDER", output);
+        Assert.Equal("LEVELPACKSTANDARD page 0", HostRun.Value(HostRun.Print(output), "screen"));
+        Assert.Equal("PREMIUM_1", HostRun.Value(HostRun.Print(output), "level"));
+    }
+
+    [Fact]
     public void NextOffersTheAdForAPremiumLevelWithoutPremium()
     {
         // PREMIUM_1 opened by a watched ad and won (0 to 23); PREMIUM_2 (after FREE_8) is open.
