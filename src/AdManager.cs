@@ -9,8 +9,7 @@ public class AdManager : MonoBehaviour {
 
 	public enum AdType {
 		Banner,
-		Survey,
-		Video
+		Survey
 	}
 
 	public enum AdNetwork {

@@ -74,7 +74,6 @@ public class DataStore : MonoBehaviour, IStoreAssets {
 		return new MarketProduct[] {
 			new MarketProduct("premium_license", DataKey.PREMIUM_LICENSE_NONCONS_PRODUCT_ID.GetStringValue(), null, 0, true),
 			new MarketProduct("level_pack_1", DataKey.LEVEL_PACK_1_NONCONS_PRODUCT_ID.GetStringValue(), null, 0, true),
-			new MarketProduct("no_ads", DataKey.NO_ADS_NONCONS_PRODUCT_ID.GetStringValue(), null, 0, true),
 			new MarketProduct("undos_5", "com.teldenor.undos5", undos, 5, false),
 			new MarketProduct("undos_15", "com.teldenor.undos15", undos, 15, false),
 			new MarketProduct("undos_50", "com.teldenor.undos50", undos, 50, false)

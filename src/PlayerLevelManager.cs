@@ -48,7 +48,6 @@ public class PlayerLevelManager : MonoBehaviour {
 	private void handleStoreInitialized() {
 		points = DataStore.instance.getItem(DataKey.POINTS_CURRENCY_ID);
 		rankIndex = getRankIndexFor(points);
-		DataManager.instance.saveData(DataKey.PLAYER_RANK, (long)(rankIndex + 1));
 		if (uiInitializeEvent != null) {
 			uiInitializeEvent(levels[rankIndex], getNextLevel(), points);
 		}
@@ -68,7 +67,6 @@ public class PlayerLevelManager : MonoBehaviour {
 		int newRankIndex = getRankIndexFor(points);
 		if (newRankIndex > rankIndex) {
 			rankIndex = newRankIndex;
-			DataManager.instance.saveData(DataKey.PLAYER_RANK, (long)(rankIndex + 1));
 			Debug.Log("rank up: " + levels[rankIndex] + " (" + (rankIndex + 1) + ")");
 			if (levelUpTrigger != null) {
 				levelUpTrigger(levels[rankIndex], getNextLevel());

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The bonus rounds: "multiple of" (issue 7) and "tappy number" (issue 8), through the host's scene.
+// The bonus rounds: "multiple of" and "tappy number", through the host's scene.
 public class BonusTests
 {
     const string toBonusSelect = "scene splash\nwait 8\nclick EnglishButton\nwait 1\nclick BonusButton\nwait 2\n";

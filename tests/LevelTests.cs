@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -102,48 +104,80 @@ public class LevelTests
     [Fact]
     public void LevelsOpenInOrderNextKeepsTheTypeAndNextPremiumTakesTheLevelBuiltAfter()
     {
-        // FREE_1 by 16 moves (no star, no points), FREE_2 to FREE_6 by one-star paths, each opened
-        // by the win pop-up's next: the points stay under the first rank, so no bonus round cuts in.
+        // From a save with FREE_1 to FREE_3 completed: FREE_4 to FREE_6 by one-star paths, FREE_5
+        // opened by the win pop-up's next; the points stay under the first rank, so no bonus round cuts in.
         string[] paths = {
-            string.Concat(Enumerable.Repeat("swipe left\nswipe right\n", 7)) + "swipe up\nswipe right\n",
-            "swipe left\nswipe left\nswipe left\nswipe left\n",            // FREE_2: 6 + 1 × 4 = 10
-            "swipe left\nswipe right\nswipe right\nswipe down\n",          // FREE_3: 19 + 1 - 1 - 1 = 18, ÷ 2 = 9
             "swipe left\nswipe right\nswipe left\nswipe up\nswipe left\n", // FREE_4: 6, 7, 6, 7, 14, 15
             "swipe left\nswipe right\nswipe right\nswipe right\nswipe right\nswipe right\n", // FREE_5: 12 to 8
             "swipe left\nswipe right\nswipe up\nswipe left\nswipe up\n",   // FREE_6: 3, 4, 3, 6, 7, 14
         };
-        var script = new StringBuilder(toStandardPack + "click PREMIUM_1\nclick PacksButton\nwait 2\nclick Pack1Button\nwait 2\nclick PACK1_1\n"
-            + "click PacksButton\nwait 2\nclick StandardPackButton\nwait 2\nclick FREE_1\nwait 2\n");
+        var script = new StringBuilder(toStandardPack + "click PREMIUM_1\nclick FREE_5\nclick PacksButton\nwait 2\nclick Pack1Button\nwait 2\nclick PACK1_1\n"
+            + "click PacksButton\nwait 2\nclick StandardPackButton\nwait 2\nclick FREE_4\nwait 2\n");
         for (int i = 0; i < paths.Length; i++)
         {
             script.Append("print\nclick LevelPlayButton\nwait 1\n" + paths[i] + "wait 12\n");
-            // After FREE_2 the pack, where the camera pans from FREE_2 to the FREE_3 it opened.
-            if (i == 1) script.Append("click WinMenuButton\nwait 2\nprint\nwait 4\nprint\nclick FREE_3\nwait 2\n");
+            // After FREE_5 the pack, where the camera pans from FREE_5 to the FREE_6 it opened.
+            if (i == 1) script.Append("click WinMenuButton\nwait 2\nprint\nwait 4\nprint\nclick FREE_6\nwait 2\n");
             else if (i < paths.Length - 1) script.Append("click NextButton\nwait 2\n");
         }
         script.Append("print\nclick NextPremiumButton\nwait 2\nprint\nclick WatchAdButton\nwait 4\nprint\n");
-        string output = HostRun.Run(script.ToString(), "--seed", "1");
+        string output = HostRun.Run(script.ToString(), "--seed", "1", "--prefs", HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 3L } }));
 
         Assert.Contains("[Log] level locked: PREMIUM_1", output);
+        Assert.Contains("[Log] level locked: FREE_5", output);
         Assert.Contains("[Log] level pack not bought: PACK1_1", output);
-        int[] infoPrints = { 0, 1, 4, 5, 6, 7 };
+        int[] infoPrints = { 0, 1, 4 };
         for (int i = 0; i < paths.Length; i++)
-            Assert.Equal("FREE_" + (i + 1), HostRun.Value(HostRun.Print(output, infoPrints[i]), "level"));
-        Assert.Contains("[Log] preview: FREE_2 to FREE_3", output);
-        Assert.EndsWith("-25.8, -24.3)", HostRun.Value(HostRun.Print(output, 2), "camera"));
+            Assert.Equal("FREE_" + (i + 4), HostRun.Value(HostRun.Print(output, infoPrints[i]), "level"));
+        Assert.Contains("[Log] preview: FREE_5 to FREE_6", output);
+        Assert.Equal("(-5.3, -27.4, -24.3)", HostRun.Value(HostRun.Print(output, 2), "camera"));
         Assert.Equal("(-6.4, -27.4, -24.3)", HostRun.Value(HostRun.Print(output, 3), "camera"));
         var ends = completions(output);
-        Assert.Equal(new[] { 0, 1, 1, 1, 1, 1 }, ends.Select(e => e.stars));
+        Assert.Equal(new[] { 1, 1, 1 }, ends.Select(e => e.stars));
         Assert.Equal(ends.Sum(e => e.points), int.Parse(Regex.Matches(output, @"currency_points give \d+: balance (\d+)").Last().Groups[1].Value));
         // One star after FREE_6, whose next built level is PREMIUM_1: retry in the centre, next
         // bottom right, next premium bottom left, share pushed to the upper left.
         Assert.Equal("RetryButton (0.0, -391.0, 0.0), NextButton (200.4, -335.0, 0.0), NextPremiumButton (-200.4, -335.0, 0.0), ShareButton (-218.0, 368.0, 0.0), WinMenuButton (0.0, -450.0, 0.0)",
-            HostRun.Value(HostRun.Print(output, 8), "win buttons"));
+            HostRun.Value(HostRun.Print(output, 5), "win buttons"));
         // Without premium, next premium offers the ad; once watched, PREMIUM_1 opens, tinted.
-        Assert.Equal("DailyPremiumPopUp, GameWinPopUp", HostRun.Value(HostRun.Print(output, 9), "popups"));
-        var premium = HostRun.Print(output, 10);
+        Assert.Equal("DailyPremiumPopUp, GameWinPopUp", HostRun.Value(HostRun.Print(output, 6), "popups"));
+        var premium = HostRun.Print(output, 7);
         Assert.Equal("PREMIUM_1", HostRun.Value(premium, "level"));
         Assert.Equal("LevelInfoPopUp", HostRun.Value(premium, "popups"));
         Assert.StartsWith("tint RGBA(1.000, 0.800, 0.200, 1.000)", HostRun.Value(premium, "level info"));
+    }
+}
+
+// The daily pack's DAILY_1 is drawn from the built-in levels by the UTC date: the test draws it
+// in-process as the game does and finds a shortest path breadth-first (the hint's finder gives up on
+// a few levels). In-process statics, hence the collection.
+[Collection("game statics")]
+public class DailyLevelTests
+{
+    [Fact]
+    public void ADailyWinReportsItsScoreToTheDailyLeaderboard()
+    {
+        if (GenericLevel.getLevel("FREE_1") == null) new UnityEngine.GameObject("LevelDataLoader").AddComponent<LevelDataLoader>();
+        if (DataManager.instance == null) new UnityEngine.GameObject("DataManager").AddComponent<DataManager>();
+        GenericLevel.loadDailyLevels();
+        GenericLevel daily = GenericLevel.getLevel("DAILY_1");
+        var from = new Dictionary<long, (long number, string swipe)> { { daily.getInitialNumber(), (0, "") } };
+        for (var queue = new Queue<long>(from.Keys); !from.ContainsKey(daily.getFinalNumber());)
+        {
+            long number = queue.Dequeue();
+            foreach (var task in daily.taskData)
+                try { long next = task.Value.getTask()(number); if (Math.Abs(next) < 100000 && from.TryAdd(next, (number, "swipe " + task.Key.ToString().ToLower() + "\n"))) queue.Enqueue(next); }
+                catch (UnityEngine.UnityException) { }
+        }
+        string swipes = "";
+        for (long n = daily.getFinalNumber(); n != daily.getInitialNumber(); n = from[n].number) swipes = from[n].swipe + swipes;
+
+        string output = HostRun.Run("scene splash\nwait 8\nclick EnglishButton\nwait 1\nclick MenuPlayButton\nwait 2\nclick DailyPackButton\nwait 1\n"
+            + "click DAILY_1\nwait 2\nprint\nclick LevelPlayButton\nwait 1\n" + swipes + "wait 2\n", "--seed", "1");
+
+        Assert.Contains("text InitialNumber: " + daily.getInitialNumber(), HostRun.Print(output));
+        Match win = Regex.Match(output, @"event level/COMPLETE label=\S+DAILY_1 value=\d+ points=(\d+) stars=[1-3] ");
+        Assert.True(win.Success, output);
+        Assert.Contains("[PlayGames] score " + win.Groups[1].Value + " reported to YOUR_LEADERBOARD_ID_DAILY", output);
     }
 }

@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 
 // The player's rank: points from a level's new best reach PlayerLevelManager, and the rank UI on
-// the canvas shows the bar, the rank up and the forced bonus round (issue 9).
+// the canvas shows the bar, the rank up and the forced bonus round.
 public class RankTests
 {
     // Wins FREE_1 (5 to 9) with three stars in two moves, ×2 and −1: 3 × 500 points, less nothing for 3 s.

@@ -11,7 +11,7 @@ public class RulesTests
     [Fact]
     public void BuiltInLevelsLoadAndTheFinderSolvesFreeOne()
     {
-        new GameObject("LevelDataLoader").AddComponent<LevelDataLoader>();
+        if (GenericLevel.getLevel("FREE_1") == null) new GameObject("LevelDataLoader").AddComponent<LevelDataLoader>();
 
         Assert.Equal(5, GenericLevel.getLevels(LevelType.SOCIAL).Count);
         Assert.Equal(116, GenericLevel.getLevels(LevelType.FREE).Count);

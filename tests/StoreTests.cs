@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 
 // The store, the inventories and the ads: purchases through the billing stand-in (unpaid, or paid
-// only through HostRun.RunPaid) and the premium pop-up's watched ad (issue 10).
+// only through HostRun.RunPaid) and the premium pop-up's watched ad.
 public class StoreTests
 {
     // The standard pack with PREMIUM_1 open (FREE_6 completed), its premium pop-up showing.

@@ -2,7 +2,7 @@
 // It does not reach the real service; see PlayGamesPlatform.cs.
 namespace GooglePlayGames.BasicApi
 {
-    public enum LeaderboardTimeSpan { Daily, Weekly, AllTime }
+    public enum LeaderboardTimeSpan { Daily, AllTime }
 
     /// <summary>Answers to the saved-game slot calls LoadState and UpdateState.</summary>
     public interface OnStateLoadedListener

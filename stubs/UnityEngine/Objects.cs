@@ -16,18 +16,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class SerializeField : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class HideInInspector : Attribute { }
-
-    /// <summary>Declares required components; a no-op here.</summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public sealed class RequireComponent : Attribute
-    {
-        public RequireComponent(Type requiredComponent) { }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { }
-    }
-
     public class UnityException : Exception
     {
         public UnityException() { }
@@ -293,12 +281,6 @@ namespace UnityEngine
             set => localScaleValue = value;
         }
 
-        public Vector3 localEulerAngles
-        {
-            get => localRotationValue.eulerAngles;
-            set => localRotationValue = Quaternion.Euler(value);
-        }
-
         public Vector3 position
         {
             get => parentTransform == null ? localPositionValue : parentTransform.TransformPoint(localPositionValue);
@@ -404,10 +386,6 @@ namespace UnityEngine
                 return t;
             }
         }
-
-        public int childCount => children.Count;
-
-        public Transform GetChild(int index) => children[index];
 
         /// <summary>The child (inactive ones too) at that name or "a/b" path, else null.</summary>
         public Transform Find(string name)

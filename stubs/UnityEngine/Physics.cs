@@ -21,12 +21,6 @@ namespace UnityEngine
         public bool isKinematic { get => isKinematicValue; set => isKinematicValue = value; }
         public float mass { get => massValue; set => massValue = value > 0f ? value : 1e-4f; }
 
-        public Vector2 position
-        {
-            get => transform.position;
-            set => transform.position = new Vector3(value.x, value.y, transform.position.z);
-        }
-
         /// <summary>Rotation about z in degrees, read from and written to the transform.</summary>
         public float rotation
         {

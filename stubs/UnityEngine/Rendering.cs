@@ -8,15 +8,8 @@ namespace UnityEngine
     /// <summary>An orthographic camera; screen points map to world x/y around its position.</summary>
     public class Camera : Behaviour
     {
-        [SerializeField] private bool orthographicValue = true;
+        // Half the view height in world units.
         [SerializeField] private float orthographicSizeValue = 8f;
-
-        public bool orthographic { get => orthographicValue; set => orthographicValue = value; }
-
-        /// <summary>Half the view height in world units.</summary>
-        public float orthographicSize { get => orthographicSizeValue; set => orthographicSizeValue = value; }
-
-        public float aspect => (float)Screen.width / Screen.height;
 
         /// <summary>The first enabled Camera on an active GameObject tagged "MainCamera".</summary>
         public static Camera main
@@ -117,25 +110,16 @@ namespace UnityEngine
         public AudioClip(string name) { this.name = name; }
     }
 
-    /// <summary>Plays nothing; isPlaying is true from Play() until Stop() or Pause().</summary>
+    /// <summary>Plays nothing.</summary>
     public class AudioSource : Behaviour
     {
         [SerializeField] private AudioClip clipValue;
         [SerializeField] private bool loopValue;
-        [SerializeField] private float volumeValue = 1f;
-        [SerializeField] private bool muteValue;
-        private bool playing;
 
         public AudioClip clip { get => clipValue; set => clipValue = value; }
         public bool loop { get => loopValue; set => loopValue = value; }
-        public float volume { get => volumeValue; set => volumeValue = Mathf.Clamp01(value); }
-        public bool mute { get => muteValue; set => muteValue = value; }
-        public bool isPlaying => playing;
 
-        public void Play() { playing = true; }
-        public void Stop() { playing = false; }
-        public void Pause() { playing = false; }
+        public void Play() { }
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 }

@@ -16,9 +16,6 @@ namespace UnityEngine
         public static float fixedDeltaTime => Engine.FrameSeconds;
         public static float time => (float)Engine.time;
         public static float timeSinceLevelLoad => (float)(Engine.time - Engine.levelLoadTime);
-        public static int frameCount => Engine.frameCount;
-        /// <summary>Kept for callers; frames are not scaled by it.</summary>
-        public static float timeScale { get; set; } = 1f;
     }
 
     public class YieldInstruction { }
@@ -51,7 +48,6 @@ namespace UnityEngine
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
     }
 
     /// <summary>

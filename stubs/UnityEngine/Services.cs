@@ -85,13 +85,6 @@ namespace UnityEngine
             Engine.sceneLoads.Add(op);
             return op;
         }
-
-        /// <summary>Prints "[Application] quit" and saves PlayerPrefs, as the player does when it quits.</summary>
-        public static void Quit()
-        {
-            PlayerPrefs.Save();
-            Console.Out.WriteLine("[Application] quit");
-        }
     }
 
     /// <summary>Key-value settings in memory; Save() writes them to EngineHost.prefsFile when one is set.</summary>
@@ -106,23 +99,15 @@ namespace UnityEngine
             lock (gate) return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
         }
 
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            lock (gate) return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
-        }
-
         public static string GetString(string key, string defaultValue = "")
         {
             lock (gate) return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
         }
 
         public static void SetInt(string key, int value) { lock (gate) values[key] = value; }
-        public static void SetFloat(string key, float value) { lock (gate) values[key] = value; }
         public static void SetString(string key, string value) { lock (gate) values[key] = value ?? ""; }
 
         public static bool HasKey(string key) { lock (gate) return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (gate) values.Remove(key); }
-        public static void DeleteAll() { lock (gate) values.Clear(); }
 
         /// <summary>Writes every pref, with its type, as JSON to the prefs file (if any).</summary>
         public static void Save()
@@ -140,7 +125,6 @@ namespace UnityEngine
                         switch (pair.Value)
                         {
                             case int i: w.WriteString("type", "int"); w.WriteNumber("value", i); break;
-                            case float f: w.WriteString("type", "float"); w.WriteNumber("value", f); break;
                             default: w.WriteString("type", "string"); w.WriteString("value", (string)pair.Value); break;
                         }
                         w.WriteEndObject();
@@ -166,7 +150,6 @@ namespace UnityEngine
                     switch (p.Value.GetProperty("type").GetString())
                     {
                         case "int": values[p.Name] = v.GetInt32(); break;
-                        case "float": values[p.Name] = v.GetSingle(); break;
                         default: values[p.Name] = v.GetString(); break;
                     }
                 }
@@ -199,30 +182,13 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
-        Backspace = 8,
-        Tab = 9,
-        Return = 13,
         Escape = 27,
-        Space = 32,
-        UpArrow = 273,
-        DownArrow = 274,
-        RightArrow = 275,
-        LeftArrow = 276,
-        Menu = 319,
-        Mouse0 = 323,
-        Mouse1 = 324,
-        Mouse2 = 325,
     }
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
         public TouchPhase phase { get; set; }
-        public int tapCount { get; set; }
     }
 
     /// <summary>Input the host set for the current frame (EngineHost.setTouch / pressKey).</summary>
@@ -230,23 +196,15 @@ namespace UnityEngine
     {
         private static Touch? pendingTouch;
         private static Touch? currentTouch;
-        private static Vector2 lastTouchPosition;
         private static HashSet<KeyCode> pendingKeys = new HashSet<KeyCode>();
         private static HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
-        private static HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
 
         internal static void SetTouch(TouchPhase phase, Vector2 screenPosition)
         {
-            Vector2 delta = phase == TouchPhase.Began ? Vector2.zero : screenPosition - lastTouchPosition;
-            lastTouchPosition = screenPosition;
             pendingTouch = new Touch
             {
-                fingerId = 0,
                 position = screenPosition,
-                deltaPosition = delta,
-                deltaTime = Time.deltaTime,
                 phase = phase,
-                tapCount = 1,
             };
         }
 
@@ -257,8 +215,6 @@ namespace UnityEngine
         {
             currentTouch = pendingTouch;
             pendingTouch = null;
-            if (currentTouch.HasValue) mousePosition = currentTouch.Value.position;
-            keysUp = keysDown;
             keysDown = pendingKeys;
             pendingKeys = new HashSet<KeyCode>();
         }
@@ -271,19 +227,6 @@ namespace UnityEngine
             return currentTouch.Value;
         }
 
-        public static Touch[] touches => currentTouch.HasValue ? new[] { currentTouch.Value } : new Touch[0];
-
-        public static Vector3 mousePosition { get; private set; }
-
-        private static bool TouchIn(params TouchPhase[] phases) =>
-            currentTouch.HasValue && Array.IndexOf(phases, currentTouch.Value.phase) >= 0;
-
-        public static bool GetMouseButtonDown(int button) => button == 0 && TouchIn(TouchPhase.Began);
-        public static bool GetMouseButton(int button) => button == 0 && TouchIn(TouchPhase.Began, TouchPhase.Moved, TouchPhase.Stationary);
-        public static bool GetMouseButtonUp(int button) => button == 0 && TouchIn(TouchPhase.Ended, TouchPhase.Canceled);
-
-        public static bool GetKeyDown(KeyCode key) => key == KeyCode.Mouse0 ? GetMouseButtonDown(0) : keysDown.Contains(key);
-        public static bool GetKey(KeyCode key) => key == KeyCode.Mouse0 ? GetMouseButton(0) : keysDown.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => key == KeyCode.Mouse0 ? GetMouseButtonUp(0) : keysUp.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
     }
 }

@@ -31,10 +31,6 @@ namespace UnityEngine.Events
             if (call != null) listeners.Add(call);
         }
 
-        public void RemoveListener(UnityAction call) => listeners.Remove(call);
-
-        public void RemoveAllListeners() => listeners.Clear();
-
         /// <summary>Calls every listener in the order added.</summary>
         public void Invoke()
         {
