@@ -73,19 +73,15 @@ public class LevelButton : MonoBehaviour {
 	/// </summary>
 	public static void openChecked(string levelID, System.Action<string> open, System.Action<string> offerPremium) {
 		GenericLevel level = GenericLevel.getLevel(levelID);
-		if (level == null || !level.isUnlocked()) {
+		if (opensLevel(levelID)) {
+			open(levelID);
+		} else if (level == null || !level.isUnlocked()) {
 			Debug.Log("level locked: " + levelID);
-			return;
+		} else if (level.getLevelType().Equals(LevelType.PREMIUM)) {
+			offerPremium(levelID);
+		} else {
+			Debug.Log("level pack not bought: " + levelID);
 		}
-		if (!isPaidFor(level)) {
-			if (level.getLevelType().Equals(LevelType.PREMIUM)) {
-				offerPremium(levelID);
-			} else {
-				Debug.Log("level pack not bought: " + levelID);
-			}
-			return;
-		}
-		open(levelID);
 	}
 
 	/// <summary>

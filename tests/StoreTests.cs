@@ -11,6 +11,10 @@ public class StoreTests
     const string premiumPopUp = "scene splash\nwait 8\nclick EnglishButton\nwait 1\nclick MenuPlayButton\nwait 2\n"
         + "click StandardPackButton\nwait 3\nclick PREMIUM_1\nwait 2\n";
 
+    // PREMIUM_1 opened by a watched ad and won (0 to 23 in six moves, 120 points).
+    const string premiumOneWon = premiumPopUp + "click WatchAdButton\nwait 4\nclick LevelPlayButton\nwait 1\n"
+        + "swipe right\nswipe up\nswipe left\nswipe right\nswipe up\nswipe up\n";
+
     // A prefs file whose save map has the free levels completed up to FREE_6 (GenericLevel's
     // "lastUnlocked_" entry), so that PREMIUM_1, built after it, is unlocked.
     static string premiumUnlockedPrefs()
@@ -50,10 +54,9 @@ public class StoreTests
     [Fact]
     public void AForcedBonusRoundAfterAPremiumLevelReturnsToThePackWithoutPremium()
     {
-        // PREMIUM_1 (opened by the ad) pays 120 points: 700 + 120 passes Number Adder, whose
+        // PREMIUM_1's 120 points: 700 + 120 passes Number Adder, whose
         // forced round would otherwise return to the next level, PREMIUM_2.
-        string output = HostRun.Run(premiumPopUp + "click WatchAdButton\nwait 4\nclick LevelPlayButton\nwait 1\n"
-            + "swipe right\nswipe up\nswipe left\nswipe right\nswipe up\nswipe up\nwait 34\nclick BonusPlayButton\nwait 4\nswipe left NumberButton\nwait 56\nprint\n", "--seed", "1",
+        string output = HostRun.Run(premiumOneWon + "wait 34\nclick BonusPlayButton\nwait 4\nswipe left NumberButton\nwait 56\nprint\n", "--seed", "1",
             "--prefs", HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 8L } }, "\"soomla.balance.currency_points\":{\"type\":\"int\",\"value\":700}"));
         Assert.Contains("rank up: ADDER", output);
         Assert.Equal("LEVELPACKSTANDARD page 0", HostRun.Value(HostRun.Print(output), "screen"));
@@ -63,9 +66,8 @@ public class StoreTests
     [Fact]
     public void NextOffersTheAdForAPremiumLevelWithoutPremium()
     {
-        // PREMIUM_1 opened by a watched ad and won (0 to 23); PREMIUM_2 (after FREE_8) is open.
-        string output = HostRun.Run(premiumPopUp + "click WatchAdButton\nwait 4\nclick LevelPlayButton\nwait 1\n"
-            + "swipe right\nswipe up\nswipe left\nswipe right\nswipe up\nswipe up\nwait 17\nclick NextButton\nwait 2\nprint\nclick WatchAdButton\nwait 4\nprint\n",
+        // PREMIUM_2 (after FREE_8) is open.
+        string output = HostRun.Run(premiumOneWon + "wait 17\nclick NextButton\nwait 2\nprint\nclick WatchAdButton\nwait 4\nprint\n",
             "--seed", "1", "--prefs", HostRun.Prefs(new Dictionary<string, object> { { "lastUnlocked_FREE", 8L } }));
         var next = HostRun.Print(output, 0);
         Assert.Equal("PREMIUM_1", HostRun.Value(next, "level"));

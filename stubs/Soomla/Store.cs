@@ -1,8 +1,9 @@
 // Stand-in for the Soomla store and the market billing behind it. It does not reach the real store
 // or any market: the balances that play earns are kept in PlayerPrefs; what a paid purchase gives
 // (owned products, and the currency of a consumable product) is kept in memory for the run only, so
-// that nothing read from PlayerPrefs can own a product or give it, and no balance read is below zero. Every market purchase is answered
-// unpaid (cancelled) unless a test itself calls StoreBilling.answerPaidForTests(true).
+// that nothing read from PlayerPrefs can own a product or give it, and no balance read is below
+// zero. Every market purchase is answered unpaid (cancelled) unless a test itself calls
+// StoreBilling.answerPaidForTests(true).
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -825,10 +825,8 @@ namespace UnityEngine
 
         internal static void ApplicationPause(bool paused)
         {
-            foreach (GameObject go in objects.ToArray())
-                if (IsLive(go))
-                    foreach (Component c in go.components.ToArray())
-                        if (c is MonoBehaviour m && !m.destroyed && m.enableCalled) Call(m, "OnApplicationPause", paused, true);
+            foreach (MonoBehaviour m in Behaviours())
+                if (!m.destroyed) Call(m, "OnApplicationPause", paused, true);
         }
     }
 
