@@ -17,6 +17,11 @@ public class AvailableInDisplay : MonoBehaviour {
         GameStateBroadcaster.screenUnloaded += handleScreenUnloaded;
     }
 
+	void OnDestroy () {
+        GameStateBroadcaster.screenLoaded -= handleScreenLoaded;
+        GameStateBroadcaster.screenUnloaded -= handleScreenUnloaded;
+    }
+
     private void handleScreenUnloaded(MainCameraScreen screen)
     {
         if(screen.Equals(MainCameraScreen.LEVELPACKDAILY)){
@@ -35,12 +40,14 @@ public class AvailableInDisplay : MonoBehaviour {
     }
 
     private IEnumerator countdown(){
-        // The target is fixed when the countdown starts. At 22:30:15 UTC it shows 01 29 45; after
-        // midnight the difference goes negative.
+        // The target is the next UTC midnight: at 22:30:15 UTC it shows 01 29 45, and once
+        // midnight passes it counts to the one after.
         System.DateTime nextTime = new System.DateTime(System.DateTime.UtcNow.Year, System.DateTime.UtcNow.Month, System.DateTime.UtcNow.Day, 00, 00, 00, System.DateTimeKind.Utc);
         nextTime = nextTime.AddDays(1);
         while (toCountDown)
         {
+            if (System.DateTime.UtcNow >= nextTime)
+                nextTime = nextTime.AddDays(1);
             count(nextTime);
             yield return new WaitForSeconds(1f);
         }

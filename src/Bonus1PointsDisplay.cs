@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows the bonus-1 points stat, updating only when that stat changes.
+/// Shows the bonus-1 points stat from the start, then updates when that stat changes.
 /// </summary>
 public class Bonus1PointsDisplay : MonoBehaviour {
 
@@ -12,7 +12,12 @@ public class Bonus1PointsDisplay : MonoBehaviour {
 	void Awake () {
 		bonus1Stat = PlayerStat.getPlayerStat (PlayerStatKey.BONUS_1_POINTS);
 		PlayerStat.onStatChanged += handleOnStatChanged;
+		refreshRenderer();
     }
+
+	void OnDestroy () {
+		PlayerStat.onStatChanged -= handleOnStatChanged;
+	}
 
 	void handleOnStatChanged(PlayerStat stat, PlayerStat.PlayerStatState? statState){
         if (stat.getKey().Equals(PlayerStatKey.BONUS_1_POINTS))

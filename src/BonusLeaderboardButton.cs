@@ -13,14 +13,19 @@ public class BonusLeaderboardButton : MonoBehaviour
 	void OnEnable()
 	{
        setState(CloudDataStore.signedIn);
-       // The flag keeps repeated enables from adding the handler more than once; it is never
-       // removed.
+       // The flag keeps repeated enables from adding the handler more than once; OnDestroy
+       // removes it.
        if(!subscribed)
        {
           CloudDataStore.OnSignInTried += setState;
           subscribed = true;
        }
 		
+	}
+
+	void OnDestroy()
+	{
+       CloudDataStore.OnSignInTried -= setState;
 	}
 
     void setState(bool state)

@@ -13,7 +13,7 @@ public class BonusLevel2PointsDisplay : MonoBehaviour
     private List<TransitionData> levelEndAnimation;
     private void Awake()
     {
-        // Both handlers are static events subscribed in Awake and never removed.
+        // Both handlers are static events, subscribed here and removed in OnDestroy.
         BonusLevelManager.bonusLevelPreStart += handleBonusLevelStartTrigger;
         PlayerStat.onStatChanged += handleOnStatChanged;
         distanceStat = PlayerStat.getPlayerStat(PlayerStatKey.BONUS_2_POINTS);
@@ -22,6 +22,12 @@ public class BonusLevel2PointsDisplay : MonoBehaviour
         levelEndAnimation = new List<TransitionData> {
       new TransitionData(new Vector3(0,-5,0),transform, gameObject.GetInstanceID(),TransitionTurnBackType.WITHANIMATION, gameObject.GetInstanceID().ToString(), TransitionType.POSITION, 5.0f),
       new TransitionData(new Vector3(1.3f,1.3f,1.0f),transform, gameObject.GetInstanceID(),TransitionTurnBackType.WITHANIMATION, gameObject.GetInstanceID().ToString(), TransitionType.SCALE, 5.0f)};
+    }
+
+    private void OnDestroy()
+    {
+        BonusLevelManager.bonusLevelPreStart -= handleBonusLevelStartTrigger;
+        PlayerStat.onStatChanged -= handleOnStatChanged;
     }
 
     void handleOnStatChanged(PlayerStat stat, PlayerStat.PlayerStatState? statState)

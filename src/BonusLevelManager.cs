@@ -39,6 +39,12 @@ public class BonusLevelManager : MonoBehaviour
         GameStateBroadcaster.screenUnloaded += handleScreenUnloaded;
     }
 
+    private void OnDestroy()
+    {
+        GameStateBroadcaster.screenLoaded -= handleScreenLoaded;
+        GameStateBroadcaster.screenUnloaded -= handleScreenUnloaded;
+    }
+
     private void handleScreenUnloaded(MainCameraScreen screen)
     {
         // Leaving either bonus screen removes its end and info pop-ups so none are left over.

@@ -4,9 +4,12 @@ public class BonusLevelReturnButton : MonoBehaviour {
 	public bool forcedQuit;
 
 	void Awake () {
-		// Back-button presses end the bonus level the same way as a click; the handler is never
-		// removed.
+		// Back-button presses end the bonus level the same way as a click.
 		AndroidBackButtonListener.backButtonPressed += doAction;
+	}
+
+	void OnDestroy () {
+		AndroidBackButtonListener.backButtonPressed -= doAction;
 	}
 
 	public void onClick() {

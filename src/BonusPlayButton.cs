@@ -6,6 +6,8 @@ public class BonusPlayButton : MonoBehaviour {
 		// Every tenth bonus session, counting from zero, goes through the ad pop-up unless play is
 		// forced or premium is owned.
 		if (!BonusLevelManager.instance.forced.Value && BonusLevelManager.instance.getBonusSessionCount() % 10 == 0 && !DataStore.instance.getNonConsItem(DataKey.PREMIUM_LICENSE_NONCONS_PRODUCT_ID)){
+			// Removed first, so a pop-up closed unwatched and a second click still subscribe once.
+			WatchAdButton.adWatched -= handleAdWatched;
 			WatchAdButton.adWatched += handleAdWatched;
 			PopUpRenderer.instance.renderPopUp(Constants.dailyPremium, true, true, false);
 			WatchAdButton.fromWinScreen = true;

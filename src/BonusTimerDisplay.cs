@@ -17,9 +17,13 @@ public class BonusTimerDisplay : MonoBehaviour {
 		BonusLevelManager.bonusLevelPreEnd += stopTimer;
 		timerText.text = "50";
 	}
+
+	void OnDestroy () {
+		BonusLevelManager.bonusLevelPreEnd -= stopTimer;
+	}
 	
 	public void startTimerTrigger () {
-		stopTimer(0,false);
+		stopTimer(1,false);
 		currentTime = 50;
 		timerText.text = "50";
 		// Started by name so it can be stopped by name in stopTimer; renaming the method breaks
@@ -44,8 +48,7 @@ public class BonusTimerDisplay : MonoBehaviour {
 	}
 	
 	void stopTimer(int bonusLevelID, bool forced){
-		// Only bonus level ID 1 stops the timer, so the call at the start of startTimerTrigger
-		// does not stop a running timer.
+		// Only bonus level ID 1 stops the timer; startTimerTrigger stops a running one this way.
 		if (bonusLevelID == 1) {
 			StopCoroutine(startTimerConst);
 		}

@@ -72,6 +72,16 @@ public class CenterDisplay : MonoBehaviour {
         }
 	}
 
+	void OnDestroy () {
+        GameSessionManager.OnLevelLoad -= loadLevel;
+        GameSessionManager.onMathPerformed -= onMathPerformedInvoker;
+        GameStateBroadcaster.gameStarted -= handleGameStarted;
+        GameStateBroadcaster.gameFailure -= handleGameStarted;
+        GameStateBroadcaster.gameSuccessful -= handleGameStarted;
+        GameStateBroadcaster.screenUnloaded -= handleScreenUnloaded;
+        MovesDisplay.OnControlEnable -= handleOnControlEnable;
+	}
+
     private void handleScreenUnloaded(MainCameraScreen screen){
         if(screen.Equals(MainCameraScreen.GAME)){
             handleGameStarted();

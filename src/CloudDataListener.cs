@@ -14,8 +14,7 @@ public class CloudDataListener : OnStateLoadedListener
     }
 
     /// <summary>
-    /// Reports failure on null data or an unsuccessful load. When bytes decode to null, neither
-    /// event is raised.
+    /// Reports failure on null data, an unsuccessful load or bytes that decode to no map.
     /// </summary>
     public void OnStateLoaded(bool success, int slot, byte[] data) {
         if (data == null) {
@@ -26,6 +25,8 @@ public class CloudDataListener : OnStateLoadedListener
                 IDictionary cloudData = Helpers.convertByteArrayToMap(data);
                 if (cloudData != null)
                     CloudDataStore.instance.invokeDataLoadedEvent(cloudData);
+                else
+                    CloudDataStore.instance.invokeDataLoadFail();
             } else {
                 CloudDataStore.instance.invokeDataLoadFail();
             }
@@ -78,13 +79,13 @@ public class CloudDataListener : OnStateLoadedListener
 
         try {
 
-            // Each type branch picks the larger number, ORs the flags, or merges the dictionaries.
-            // The cloud value's type decides the branch.
+            // Each type branch picks the larger number, ORs the flags, or merges the dictionaries;
+            // any other value keeps the local one. The cloud value's type decides the branch.
             if (mergedData.Contains(key))
                 return;
 
             // Else, if map contains the key do the appropriate thing(selection criteria for now is that which has the greater value for that key)
-            if (cloudData.Contains(key) && localData.Contains(key)) {
+            if (cloudData.Contains(key) && localData.Contains(key) && localData[key] != null) {
 
                 // Merge dictionary if both are IDictionary
                 if (cloudData[key] is IDictionary) {
@@ -93,15 +94,15 @@ public class CloudDataListener : OnStateLoadedListener
                     } catch (System.InvalidCastException) {
                         Debug.LogError("Cast failed for " + key + " to type IDictionary from cloudType " + cloudData[key].GetType() + " localType " + localData[key].GetType());
                     }
-                } else if (cloudData[key] is int) {
+                } else if (cloudData[key] is int && !(localData[key] is long)) {
                     try {
                         mergedData.Add(key, getMergedValue((int)cloudData[key], (int)localData[key]));
                     } catch (System.InvalidCastException) {
                         Debug.LogError("Cast failed " + key + " to type Int32 from cloudType " + cloudData[key].GetType() + " localType " + localData[key].GetType());
                     }
-                } else if (cloudData[key] is long) {
+                } else if (cloudData[key] is long || cloudData[key] is int) {
                     try {
-                        mergedData.Add(key, getMergedValue((long)cloudData[key], (long)localData[key]));
+                        mergedData.Add(key, getMergedValue(System.Convert.ToInt64(cloudData[key]), localData[key] is int ? (int)localData[key] : (long)localData[key]));
                     } catch (System.InvalidCastException) {
                         Debug.LogError("Cast failed for " + key + " to type Int64 from cloudType " + cloudData[key].GetType() + " localType " + localData[key].GetType());
                     }
@@ -123,6 +124,8 @@ public class CloudDataListener : OnStateLoadedListener
                     } catch (System.InvalidCastException) {
                         Debug.LogError("Cast failed for " + key + " to type boolean from cloudType " + cloudData[key].GetType() + " localType " + localData[key].GetType());
                     }
+                } else {
+                    mergedData.Add(key, localData[key]);
                 }
             } else if (cloudData.Contains(key)) {
                 mergedData.Add(key, cloudData[key]);

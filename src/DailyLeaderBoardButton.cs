@@ -20,6 +20,10 @@ public class DailyLeaderBoardButton : MonoBehaviour {
 		}
 	}
 
+	private void OnDestroy() {
+		CloudDataStore.OnSignInTried -= setState;
+	}
+
 	private void setState(bool state) {
 		leaderboardButton.interactable = state;
 	}

@@ -26,6 +26,11 @@ public class GameWinButtonParent : MonoBehaviour
 
 	}
 
+	void OnDestroy ()
+	{
+		LevelEndManager.enableButton -= handleEnableButton;
+	}
+
 	void OnDisable ()
 	{
 		gameObject.SetActive (false);

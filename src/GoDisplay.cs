@@ -32,6 +32,10 @@ public class GoDisplay : MonoBehaviour {
         gameObject.SetActive(false);
 	}
 
+	void OnDestroy(){
+        MovesDisplay.OnControlEnable -= controlEnabled;
+	}
+
 	void controlEnabled(bool forced){
         // Forced enables skip the splash, as does the first tutorial play.
         if(FTEManager.instance.isTutorialLevelNotFirstTime && !forced)

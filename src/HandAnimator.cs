@@ -28,7 +28,7 @@ public class HandAnimator : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Keys are z rotations in degrees. The swipe object's rotation must be exactly 0, 90, 180 or
+	/// Keys are z rotations in degrees. The swipe object's rotation must round to 0, 90, 180 or
 	/// 270 for the lookups to succeed.
 	/// </summary>
 	private void initializeDirectionPositions ()
@@ -58,8 +58,8 @@ public class HandAnimator : MonoBehaviour
 
 			float swipeObjectRotation = swipeObject.transform.rotation.eulerAngles.z;	
 
-			// The cast truncates the angle before the lookup.
-			transform.localPosition = directionPositions [(int)swipeObjectRotation];
+			// The angle is rounded to a whole key before the lookup (359.99 is 0).
+			transform.localPosition = directionPositions [Mathf.RoundToInt(swipeObjectRotation) % 360];
 
 			StartCoroutine (animateHand (swipeObjectRotation));
 		}
@@ -77,7 +77,7 @@ public class HandAnimator : MonoBehaviour
 	IEnumerator animateHand (float swipeObjectRotation)
 	{
 		while (shouldAnimate) {
-			transitionData [0].setTarget<Vector3> (targetPositions [(int)swipeObjectRotation]);
+			transitionData [0].setTarget<Vector3> (targetPositions [Mathf.RoundToInt(swipeObjectRotation) % 360]);
 
 			yield return StartCoroutine (TransitionHelper.instance.doAnimations (transitionData));
 

@@ -52,6 +52,11 @@ public class Hub : MonoBehaviour
 		GameStateBroadcaster.screenLoaded += handleUI;
 	}
 
+	void OnDestroy ()
+	{
+		GameStateBroadcaster.screenLoaded -= handleUI;
+	}
+
 	void handleUI (MainCameraScreen screen)
 	{
 		bool state = (levelPack1Screen && screen.Equals (MainCameraScreen.LEVELPACK1))

@@ -15,6 +15,11 @@ public class InventoryHintsDisplay : MonoBehaviour {
 		updateDisplay();
 	}
 
+	void OnDestroy () {
+        DataStore.balancesChanged -= updateDisplay;
+        DataStore.initialized -= updateDisplay;
+	}
+
     void OnEnable()
     {
         updateDisplay();

@@ -15,6 +15,11 @@ public class InventoryStarsDisplay : MonoBehaviour{
 		updateDisplay();
 	}
 
+	void OnDestroy(){
+		DataStore.balancesChanged -= updateDisplay;
+		DataStore.initialized -= updateDisplay;
+	}
+
     void updateDisplay(){
         try
         {

@@ -19,6 +19,10 @@ public class LevelCompletedDisplay : MonoBehaviour {
         LevelEndManager.readyToAnimateDisplay += gameSuccessHandler;
 	}
 
+	void OnDestroy () {
+        LevelEndManager.readyToAnimateDisplay -= gameSuccessHandler;
+	}
+
     private void gameSuccessHandler(string originalWinMessage){
         string text = LanguageManager.Instance.GetTextValue(Helpers.formatKey(originalWinMessage.ToLower()));
         // Scales the font by the ratio of original to localized length, at most 1.01 times the

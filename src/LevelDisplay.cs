@@ -12,6 +12,10 @@ public class LevelDisplay : MonoBehaviour {
 		GameSessionManager.OnLevelLoad += loadLevel;
 	}
 
+	void OnDestroy () {
+		GameSessionManager.OnLevelLoad -= loadLevel;
+	}
+
 	private void loadLevel(GenericLevel currentLevel){
 		if (currentLevel == null) {
 			Debug.LogError ("currentLevel is null");

@@ -63,6 +63,13 @@ public class LevelEndManager : MonoBehaviour
 		GameStateBroadcaster.gameFailure+=gameFailureHandler;
 	}
 
+	void OnDestroy()
+	{
+		GameStateBroadcaster.gameStarted-=handleGameStarted;
+		GameStateBroadcaster.gameSuccessful-=gameSuccessHandlerTrigger;
+		GameStateBroadcaster.gameFailure-=gameFailureHandler;
+	}
+
 	private void handleGameStarted()
 	{
 		// Stops by name, so a success sequence still running from the previous level never fires

@@ -21,6 +21,10 @@ public class LoadingBar : MonoBehaviour
 		StartCoroutine (glow ());
 	}
 
+	void OnDestroy() {
+		MainCamera.cloudInitialized -= stopLoading;
+	}
+
 	private void initializeAnimationData() {
 		centralAnimation = new List<TransitionData> (1){
 			new TransitionData(centralImageColor, centralImage, centralImage.GetInstanceID(), TransitionTurnBackType.WITHANIMATION, centralImage.GetInstanceID().ToString(), 3, 3, TransitionCurve.Smooth)

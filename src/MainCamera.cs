@@ -82,6 +82,13 @@ public class MainCamera : MonoBehaviour {
         GameStateBroadcaster.bonusLevelEndTrigger += returnFromBonusLevelTrigger;
     }
 
+    void OnDestroy() {
+        GameStateBroadcaster.screenLoaded -= handleScreenLoaded;
+        GameStateBroadcaster.gameStarted -= loadLevelTrigger;
+        GameStateBroadcaster.gameResumed -= gameResumedTrigger;
+        GameStateBroadcaster.bonusLevelEndTrigger -= returnFromBonusLevelTrigger;
+    }
+
     void initializeScreenPositions() {
         screenPositionMap[MainCameraScreen.SOCIAL] = socialPosition;
         screenPositionMap[MainCameraScreen.GAME] = levelPosition;

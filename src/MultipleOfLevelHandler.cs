@@ -54,6 +54,12 @@ public class MultipleOfLevelHandler : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		BonusLevelManager.bonusLevelPreStart-=handleBonusLevelStart;
+		BonusLevelManager.bonusLevelPreEnd-=handleOnLevelEnd;
+	}
+
 	private void handleBonusLevelStart(int bonusLevelId, bool forced)
 	{
 		// Both handlers listen to the shared bonus events and act only for bonus level 1.

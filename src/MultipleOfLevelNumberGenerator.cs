@@ -22,6 +22,11 @@ public class MultipleOfLevelNumberGenerator : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		BonusLevelManager.bonusLevelPreEnd-=handleBonusLevelEnd;
+	}
+
 	public void handleBonusLevelEnd(int bonusLevelId, bool forced)
 	{
 		if(bonusLevelId!=1)

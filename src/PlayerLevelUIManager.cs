@@ -75,6 +75,13 @@ public class PlayerLevelUIManager : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		PlayerLevelManager.levelUpTrigger -= handlePlayerLevelUpEvent;
+		PlayerLevelManager.pointsIncreaseEvent -= handlePointsIncreaseEvent;
+		PlayerLevelManager.uiInitializeEvent -= initializeUI;
+	}
+
 	void initializeAnimationData()
 	{
 		//Initialize the animation sequence when the level has been increased. 
@@ -119,10 +126,10 @@ public class PlayerLevelUIManager : MonoBehaviour
 	{
 		this.currentLevel = currentLevel;
 		float ang = 0f;
-		// With no next level the bar stays empty and nextLevel keeps its old value.
+		// With no next level the bar stays empty.
+		this.nextLevel = nextLevel;
 		if (nextLevel.HasValue)
 		{
-			this.nextLevel = nextLevel.Value;
 			ang = getFillAmount(currentLevel, nextLevel.Value, points);
 		}
 		currentPoints = points;

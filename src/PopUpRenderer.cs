@@ -73,9 +73,7 @@ public class PopUpRenderer : MonoBehaviour
 			popUpHolder.transform.localScale = Vector3.zero;
 
 			SoundManager.instance.playSound(AudioEnum.POPUP, loop:false);
-			// true is passed as pauseGame even when the caller chose not to pause, so a failed
-			// load below can still resume a game that was never paused.
-			StartCoroutine(doPopUpAnimation(popUpPrefabName, popUpHolder, withAnimation, withBackground, true));
+			StartCoroutine(doPopUpAnimation(popUpPrefabName, popUpHolder, withAnimation, withBackground, pauseGame));
 		}
 	}
 
@@ -156,7 +154,7 @@ public class PopUpRenderer : MonoBehaviour
 
 	public void destroyPopUp(string popUpPrefabName, bool withAnimation = true, bool resumeGame = true)
 	{
-		if (popUps.Count == 0)
+		if (popUps.Count == 0 || isDestroying)
 		{
 			return;
 		}
@@ -170,6 +168,7 @@ public class PopUpRenderer : MonoBehaviour
 		//Popup closing sound. Not very important
 		SoundManager.instance.playSound(AudioEnum.POPUPCLOSE, loop:false);
 
+		isDestroying = true;
 		StartCoroutine(doDestroyAnimation(withAnimation, resumeGame));
 	}
 
@@ -215,6 +214,7 @@ public class PopUpRenderer : MonoBehaviour
 			{
 				Debug.LogException(e);
 			}
+			isDestroying = false;
 
 			if (resumeGame)
 			{

@@ -28,6 +28,10 @@ public class SceneGenerator : MonoBehaviour {
 		}
 	}
 
+	void OnDestroy() {
+		BonusLevelManager.bonusLevelPreEnd -= handleBonusLevelEnd;
+	}
+
 	/// <summary>
 	/// The course pieces by difficulty; each prefab (named by the ID) holds its operations.
 	/// </summary>

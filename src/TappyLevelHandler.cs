@@ -16,6 +16,12 @@ public class TappyLevelHandler : MonoBehaviour
         BonusLevelManager.bonusLevelPreEnd += endTappyGame;
 	}
 
+    void OnDestroy()
+    {
+        BonusLevelManager.bonusLevelPreStart -= handleGameStart;
+        BonusLevelManager.bonusLevelPreEnd -= endTappyGame;
+    }
+
     void handleGameStart( int levelID, bool forced )
     {
         if( levelID == 2 )

@@ -38,6 +38,13 @@ public class TappyNumber : MonoBehaviour
         };
     }
 
+    void OnDestroy()
+    {
+        BonusLevelManager.bonusLevelPostStart -= handleBonusLevelStartTrigger;
+        BonusLevelManager.bonusLevelPreEnd -= handleBonusLevelEndTrigger;
+        TouchTaskHandler.OnTap -= handleOnTap;
+    }
+
     void handleBonusLevelStartTrigger( int bonusLevelId, bool forced )
     {
         if( bonusLevelId == 2 )

@@ -19,6 +19,12 @@ public class TweetButton : MonoBehaviour {
 		tweetButton.interactable = false;
 	}
 
+	private void OnDestroy(){
+		TwitterManager.OnSignInTried -= setDisabled;
+		TwitterManager.OnPostTried -= onPostTried;
+		TwitterManager.OnSignInTried -= tweetPromotion;
+	}
+
 	/// <summary>
 	/// The event passes true on failure, so interactability is the inverse of the flag.
 	/// </summary>

@@ -34,6 +34,10 @@ public class TwitterSignButton : MonoBehaviour
         initializeAnimationData();
 		}
 
+    void OnDestroy() {
+				TwitterManager.OnSignInTried -= setButtonState;
+    }
+
     private void initializeAnimationData() {
         // Scales the sign-in view to zero with no reverse animation, so it stays hidden until
         // setState swaps the objects.

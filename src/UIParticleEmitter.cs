@@ -81,10 +81,10 @@ public class UIParticleEmitter : MonoBehaviour
 
 				// Activated last because Particle.OnEnable reads the properties set above.
 				particle.SetActive(true);
-
-				// Running mean of emitCount per frame.
-				effectiveEmissionRate = (effectiveEmissionRate * (activeFrameCount - 1) + emitCount) / activeFrameCount;
 			}
+
+			// Running mean of emitCount per frame.
+			effectiveEmissionRate = (effectiveEmissionRate * (activeFrameCount - 1) + emitCount) / activeFrameCount;
 		}
 	}
 

@@ -252,20 +252,21 @@ public class World {
     /// </summary>
     public static IEnumerator sortDifficulties(float timeGap) {
         foreach (WorldDifficulty difficulty in System.Enum.GetValues(typeof(WorldDifficulty))) {
-            sortDifficulty(difficulty, timeGap);
+            sortDifficulty(difficulty, timeGap).MoveNext();
             yield return null;
         }
     }
 
     /// <summary>
     /// Builds only an iterator. The sort runs when the enumerator is stepped, for example by a
-    /// coroutine. It does not renumber each world's index.
+    /// coroutine, and renumbers each world's index.
     /// </summary>
     public static IEnumerator sortDifficulty(WorldDifficulty difficulty, float timeGap = 0) {
         List<World> difficultyWorlds = getWorlds(difficulty);
         difficultyWorlds.Sort(delegate (World a, World b) {
             return a.weightedSuccessRatio.CompareTo(b.weightedSuccessRatio);
         });
+        for (int k = 0; k < difficultyWorlds.Count; k++) difficultyWorlds[k].index = k;
         yield return null;
     }
 

@@ -8,6 +8,10 @@ public class WorldMover : MonoBehaviour
 		BonusLevelManager.bonusLevelPreEnd += handleBonusLevelEndTrigger;
 	}
 
+	void OnDestroy() {
+		BonusLevelManager.bonusLevelPreEnd -= handleBonusLevelEndTrigger;
+	}
+
 	/// <summary>
 	/// Returns itself to the pool only when bonus level 2 ends while it is active.
 	/// </summary>

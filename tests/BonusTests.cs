@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -68,6 +69,32 @@ public class BonusTests
         // The watched ad starts the eleventh session, which the return button then ends.
         Assert.Equal("BonusLevelEndPopUp", HostRun.Value(HostRun.Print(output, 2), "popups"));
         Assert.Equal(11, output.Split("reported to YOUR_LEADERBOARD_ID_BONUS_LEVEL_1").Length - 1);
+    }
+
+    [Fact]
+    public void AnAdPopUpClosedUnwatchedLeavesTheInfoAndOneWatchedAdStartsTheRoundOnce()
+    {
+        // Two quick clicks on close take the ad pop-up alone; play again and the watched ad close
+        // the info pop-up once and start the round.
+        string output = HostRun.Run(toBonusSelect + "click Bonus1Button\nwait 2\nclick BonusPlayButton\nwait 1\n"
+            + "click ClosePremiumButton\nclick ClosePremiumButton\nwait 1\nprint\n" + playThroughAd + "print\n", "--seed", "1");
+        Assert.Equal("BonusLevelInfoPopUp", HostRun.Value(HostRun.Print(output, 0), "popups"));
+        var round = HostRun.Print(output, 1);
+        Assert.Equal("none", HostRun.Value(round, "popups"));
+        Assert.Equal("2", text(round, "FallingNumber"));
+        Assert.Single(output.Substring(output.IndexOf("> click WatchAdButton")).Split('\n'), l => l == "[Log] game resumed");
+        Assert.DoesNotContain("[Exception]", output);
+    }
+
+    [Fact]
+    public void ARoundEndedBeforeItsTimerStartsLeavesOneCountdownForTheNext()
+    {
+        // The second round ends within its 2 s delay, whose timer then starts anyway; the third
+        // round's start stops it, so the timer loses one a second.
+        string output = HostRun.Run(toBonusSelect + "click Bonus1Button\nwait 2\n" + playThroughAd
+            + "swipe left NumberButton\nwait 1\nclick BonusReturnButton\nwait 2\nclick ReplayButton\nwait 0.5\nclick BonusReturnButton\nwait 3\n"
+            + "click ReplayButton\nwait 5\nprint\nwait 5\nprint\n", "--seed", "1");
+        Assert.Equal(5, int.Parse(text(HostRun.Print(output, 0), "Timer")) - int.Parse(text(HostRun.Print(output, 1), "Timer")));
     }
 
     [Fact]
@@ -176,5 +203,19 @@ public class BonusRankingTests
         // A success takes it back to 2/4 (500): after both.
         x.incrementSuccessCount();
         Assert.Equal(new[] { "RankP", "RankQ", "RankX" }, World.getWorlds(WorldDifficulty.HARD).Select(w => w.getID()));
+
+        // Aged by 3 pieces X ranks first (125); a reset of its age leaves it there unsorted, until
+        // the sort coroutine puts each pool in order and in step with the worlds' indexes.
+        new World(WorldDifficulty.EASY, "RankE");
+        new World(WorldDifficulty.MEDIUM, "RankM");
+        x.setLastGenerationIndex(3);
+        x.resetLastGenerationIndex();
+        Assert.Equal("RankX", World.getWorlds(WorldDifficulty.HARD)[0].getID());
+        for (IEnumerator sort = World.sortDifficulties(0); sort.MoveNext();) ;
+        Assert.Equal(new[] { "RankP", "RankQ", "RankX" }, World.getWorlds(WorldDifficulty.HARD).Select(w => w.getID()));
+        // Two failures (2/6, 333) then move X itself before both.
+        x.incrementFailureCount();
+        x.incrementFailureCount();
+        Assert.Equal(new[] { "RankX", "RankP", "RankQ" }, World.getWorlds(WorldDifficulty.HARD).Select(w => w.getID()));
     }
 }

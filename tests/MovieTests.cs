@@ -40,6 +40,20 @@ public class MovieTests
         Assert.Contains("text CenterNumber: 7", HostRun.Print(output));
     }
 
+    [Fact]
+    public void TheMovieAfterTheMainSceneReachesNoScriptOfTheDroppedScene()
+    {
+        // The main scene's scripts are destroyed with it and leave the game's events, so the
+        // movie's level, swipes and win reach only its own.
+        string output = HostRun.Run("scene splash\nwait 8\nclick EnglishButton\nwait 1\nscene movie\nwait 27\nswipe up\nswipe down\nwait 33\nprint\n");
+        var end = HostRun.Print(output);
+        Assert.Equal(new[] { "+3", "-1", "×3", "+1" }, end.Where(l => l.StartsWith("text Label: ")).Select(l => l.Substring(12)));
+        Assert.Contains("text CenterNumber: 7", end);
+        Assert.Contains("text Solved: SOLVED", end);
+        string movie = output.Substring(output.IndexOf("> scene movie"));
+        Assert.DoesNotContain(movie.Split('\n'), l => l.StartsWith("[Error]") || l.StartsWith("[Exception]"));
+    }
+
     // Wins FREE_1 (5 - 1 = 4, × 2 = 8, + 1 = 9) from the menu.
     const string winFree1 = "click MenuPlayButton\nwait 2\nclick StandardPackButton\nwait 2\nclick FREE_1\nwait 2\nclick LevelPlayButton\nwait 5\n"
         + "swipe right\nswipe up\nswipe left\n";

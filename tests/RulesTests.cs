@@ -57,17 +57,17 @@ public class RulesTests
     }
 
     [Fact]
-    public void CloudMergeKeepsTheLargerNumberOrsFlagsAndMergesNestedMaps()
+    public void CloudMergeKeepsTheLargerNumberOrsFlagsMergesNestedMapsAndKeepsLocalText()
     {
         IDictionary cloud = roundTrip(new Dictionary<string, object> {
             { "points", 40L }, { "rank", 3 }, { "liked", false }, { "ratio", 0.5f },
             { "FREE_1", new Dictionary<string, object> { { "maxPoints", 90L }, { "maxStars", 1L } } },
-            { "onlyCloud", 7L }
+            { "onlyCloud", 7L }, { "today", "FREE_3" }
         });
         IDictionary local = roundTrip(new Dictionary<string, object> {
             { "points", 25L }, { "rank", 5 }, { "liked", true }, { "ratio", 0.25f },
             { "FREE_1", new Dictionary<string, object> { { "maxPoints", 60L }, { "maxStars", 3L }, { "replayCount", 2L } } },
-            { "onlyLocal", 9L }
+            { "onlyLocal", 9L }, { "today", "FREE_5" }
         });
 
         IDictionary merged = roundTrip((Dictionary<string, object>)CloudDataListener.decideDataToUse(cloud, local));
@@ -82,6 +82,7 @@ public class RulesTests
         Assert.Equal(2L, level["replayCount"]);
         Assert.Equal(7L, merged["onlyCloud"]);
         Assert.Equal(9L, merged["onlyLocal"]);
+        Assert.Equal("FREE_5", merged["today"]);
     }
 
     [Fact]

@@ -23,6 +23,12 @@ namespace UnityEngine
         public UnityException(string message, Exception innerException) : base(message, innerException) { }
     }
 
+    /// <summary>Thrown when a script reaches through a component that has been destroyed.</summary>
+    public class MissingReferenceException : SystemException
+    {
+        public MissingReferenceException(string message) : base(message) { }
+    }
+
     /// <summary>Base of everything the engine owns. A destroyed object compares equal to null.</summary>
     public class Object
     {
@@ -204,8 +210,11 @@ namespace UnityEngine
     {
         internal GameObject owner;
 
-        public GameObject gameObject => owner;
-        public Transform transform => owner?.transformComponent;
+        public GameObject gameObject => destroyed ? throw Missing() : owner;
+        public Transform transform => destroyed ? throw Missing() : owner?.transformComponent;
+
+        private MissingReferenceException Missing() =>
+            new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
 
         internal override string GetName() => owner != null ? owner.name : base.GetName();
 
