@@ -238,7 +238,7 @@ public class GameSessionManager : MonoBehaviour {
 	/// otherwise the premium pop-up offers an ad for it.
 	/// </summary>
 	public void nextPremiumLevel() {
-		string premiumLevelID = GenericLevel.getNextLevel2(GenericLevel.getCurrentLevelID());
+		string premiumLevelID = GenericLevel.getNextLevelOfAnyType(GenericLevel.getCurrentLevelID());
 		if (DataStore.instance.getNonConsItem(DataKey.PREMIUM_LICENSE_NONCONS_PRODUCT_ID)) {
 			openAfterWin(premiumLevelID);
 			return;

@@ -63,7 +63,7 @@ public class GameWinButtonParent : MonoBehaviour
 			return;
 		}
 		
-		string nextPremiumId = GenericLevel.getNextLevel2 (GenericLevel.getCurrentLevelID ());
+		string nextPremiumId = GenericLevel.getNextLevelOfAnyType (GenericLevel.getCurrentLevelID ());
 		GenericLevel nextPremiumLevel = GenericLevel.getLevel (nextPremiumId);
 
 		bool isPremiumEnabled = false;

@@ -258,7 +258,7 @@ public class GenericLevel {
 	/// <summary>
 	/// The level built right after this one, of any type: a free level's following premium level.
 	/// </summary>
-	public static string getNextLevel2(string levelID) {
+	public static string getNextLevelOfAnyType(string levelID) {
 		GenericLevel level = getLevel(levelID);
 		if (level == null) {
 			return null;

@@ -25,7 +25,7 @@ public class LevelDataLoader : MonoBehaviour
         // then the interleaved FREE and PREMIUM levels, then the PACK1 levels. The order of these
         // calls decides this, not the order in which the methods are declared below. Anything that
         // depends on construction sequence sees the groups in this order.
-        loadBonusLevels();
+        loadSocialLevels();
         // Runs second, so every SOCIAL level already exists and no PACK1 level does yet. Swapping
         // this line with the next one would build PACK1 before FREE and PREMIUM.
         loadStandardLevels();
@@ -44,7 +44,7 @@ public class LevelDataLoader : MonoBehaviour
     /// array. Social 5's start of 27 and its tasks (+1, ×-2, ×3, ÷-5) are reused by several
     /// standard levels with other goals.
     /// </summary>
-    private void loadBonusLevels()
+    private void loadSocialLevels()
     {
         //social 1
         new GenericLevel

@@ -19,7 +19,7 @@ public class RulesTests
         Assert.Equal(101, GenericLevel.getLevels(LevelType.PACK1).Count);
         GenericLevel level = GenericLevel.getLevel("FREE_1");
         Assert.Equal(1, level.getLevelNumber());
-        Assert.Equal("PREMIUM_1", GenericLevel.getNextLevel2("FREE_6"));
+        Assert.Equal("PREMIUM_1", GenericLevel.getNextLevelOfAnyType("FREE_6"));
         Assert.Equal("FREE_7", GenericLevel.getNextLevel("FREE_6"));
         Assert.Null(GenericLevel.getNextLevel("PACK1_101"));
 
