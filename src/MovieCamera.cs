@@ -31,26 +31,26 @@ public class MovieCamera : MonoBehaviour {
 		yield return null;
 
 		// Only the logo transition uses WITHANIMATION; every later transition uses NONE.
-		List<TransitionData> data25 = new List<TransitionData>() {new TransitionData(Color.white, logoImage, 25, TransitionTurnBackType.WITHANIMATION, "25", 1.5f, 1.5f, TransitionCurve.Smooth)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data25));
+		List<TransitionData> logoFade = new List<TransitionData>() {new TransitionData(Color.white, logoImage, 25, TransitionTurnBackType.WITHANIMATION, "25", 1.5f, 1.5f, TransitionCurve.Smooth)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (logoFade));
 
 		// The target number and its caption are passed in one list to a single doAnimations call,
 		// so their fades run as one step.
-		List<TransitionData> data16 = new List<TransitionData>() {
+		List<TransitionData> targetFade = new List<TransitionData>() {
 			new TransitionData(new Color (0.65625f, 0.8984375f, 1, 1), targetNumber, 16, TransitionTurnBackType.NONE, "16", 2, 10, TransitionCurve.Smooth),
 			new TransitionData(new Color (0.37109375f, 0.37109375f, 0.37109375f, 1), targetText, 160, TransitionTurnBackType.NONE, "16a", 2, 10, TransitionCurve.Smooth)
 		};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data16));
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (targetFade));
 
 		yield return new WaitForSeconds (2);
 
 		// This move and the next both target x -12.5 and y 39.2, changing only z from 1564 to
 		// 1562, with a different curve and speed value.
-		List<TransitionData> data = new List<TransitionData>() {new TransitionData(new Vector3 (-12.5f, 39.2f, 1564), transform, 1, TransitionTurnBackType.NONE, "1", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data));
+		List<TransitionData> zoomIn = new List<TransitionData>() {new TransitionData(new Vector3 (-12.5f, 39.2f, 1564), transform, 1, TransitionTurnBackType.NONE, "1", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (zoomIn));
 
-		List<TransitionData> data2 = new List<TransitionData>() {new TransitionData(new Vector3 (-12.5f, 39.2f, 1562), transform, 2, TransitionTurnBackType.NONE, "2", TransitionType.POSITION, 5f, 10, TransitionCurve.Smooth)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data2));
+		List<TransitionData> zoomSettle = new List<TransitionData>() {new TransitionData(new Vector3 (-12.5f, 39.2f, 1562), transform, 2, TransitionTurnBackType.NONE, "2", TransitionType.POSITION, 5f, 10, TransitionCurve.Smooth)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (zoomSettle));
 
 
 		yield return new WaitForSeconds (0.8f);
@@ -61,8 +61,8 @@ public class MovieCamera : MonoBehaviour {
 
 		// Moves only along x from -12.5 to 0, from the initial number across to where the final
 		// number is then shown.
-		List<TransitionData> data3 = new List<TransitionData>() {new TransitionData(new Vector3 (0, 39.2f, 1562), transform, 3, TransitionTurnBackType.NONE, "3", TransitionType.POSITION, 0.005f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data3));
+		List<TransitionData> panToFinalNumber = new List<TransitionData>() {new TransitionData(new Vector3 (0, 39.2f, 1562), transform, 3, TransitionTurnBackType.NONE, "3", TransitionType.POSITION, 0.005f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToFinalNumber));
 
 		yield return new WaitForSeconds (0.8f);
 		finalNumber.SetActive(true);
@@ -72,8 +72,8 @@ public class MovieCamera : MonoBehaviour {
 
 		// Moves only along y from 39.2 to 26.29, keeping z at 1562, before the operation
 		// placeholders appear.
-		List<TransitionData> data4 = new List<TransitionData>() {new TransitionData(new Vector3 (0, 26.29f, 1562), transform, 4, TransitionTurnBackType.NONE, "4", TransitionType.POSITION, 0.005f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data4));
+		List<TransitionData> panToOperations = new List<TransitionData>() {new TransitionData(new Vector3 (0, 26.29f, 1562), transform, 4, TransitionTurnBackType.NONE, "4", TransitionType.POSITION, 0.005f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToOperations));
 
 		yield return new WaitForSeconds (0.8f);
 		operation1.SetActive (true);
@@ -86,23 +86,23 @@ public class MovieCamera : MonoBehaviour {
 		yield return new WaitForSeconds (0.8f);
 		// The four operation moves are started without yielding, so they overlap, each starting
 		// 0.24 seconds after the one before it.
-		List<TransitionData> data8 = new List<TransitionData>() {new TransitionData(new Vector3 (14.48f, -86.63f, 13.99f), operation1.transform, 8, TransitionTurnBackType.NONE, "8", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
-		StartCoroutine (TransitionHelper.instance.doAnimations (data8));
+		List<TransitionData> operation1Move = new List<TransitionData>() {new TransitionData(new Vector3 (14.48f, -86.63f, 13.99f), operation1.transform, 8, TransitionTurnBackType.NONE, "8", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
+		StartCoroutine (TransitionHelper.instance.doAnimations (operation1Move));
 		yield return new WaitForSeconds (0.24f);
-		List<TransitionData> data9 = new List<TransitionData>() {new TransitionData(new Vector3 (17.67f, -86.63f, 13.99f), operation2.transform, 9, TransitionTurnBackType.NONE, "9", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
-		StartCoroutine (TransitionHelper.instance.doAnimations (data9));
+		List<TransitionData> operation2Move = new List<TransitionData>() {new TransitionData(new Vector3 (17.67f, -86.63f, 13.99f), operation2.transform, 9, TransitionTurnBackType.NONE, "9", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
+		StartCoroutine (TransitionHelper.instance.doAnimations (operation2Move));
 		yield return new WaitForSeconds (0.24f);
-		List<TransitionData> data10 = new List<TransitionData>() {new TransitionData(new Vector3 (16.127f, -85.06f, 13.99f), operation3.transform, 10, TransitionTurnBackType.NONE, "10", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
-		StartCoroutine (TransitionHelper.instance.doAnimations (data10));
+		List<TransitionData> operation3Move = new List<TransitionData>() {new TransitionData(new Vector3 (16.127f, -85.06f, 13.99f), operation3.transform, 10, TransitionTurnBackType.NONE, "10", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
+		StartCoroutine (TransitionHelper.instance.doAnimations (operation3Move));
 		yield return new WaitForSeconds (0.24f);
-		List<TransitionData> data11 = new List<TransitionData>() {new TransitionData(new Vector3 (16.127f, -88.15f, 13.99f), operation4.transform, 11, TransitionTurnBackType.NONE, "11", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
-		StartCoroutine (TransitionHelper.instance.doAnimations (data11));
+		List<TransitionData> operation4Move = new List<TransitionData>() {new TransitionData(new Vector3 (16.127f, -88.15f, 13.99f), operation4.transform, 11, TransitionTurnBackType.NONE, "11", TransitionType.POSITION, 0.0008f, 10, TransitionCurve.Exponential)};
+		StartCoroutine (TransitionHelper.instance.doAnimations (operation4Move));
 		// Waits only 0.04 seconds, so the camera move below begins while the operation moves are
 		// still running.
 		yield return new WaitForSeconds (0.04f);
 
-		List<TransitionData> data12 = new List<TransitionData>() {new TransitionData(new Vector3 (0, -59, 1564), transform, 12, TransitionTurnBackType.NONE, "12", TransitionType.POSITION, 0.001f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data12));
+		List<TransitionData> panToBoard = new List<TransitionData>() {new TransitionData(new Vector3 (0, -59, 1564), transform, 12, TransitionTurnBackType.NONE, "12", TransitionType.POSITION, 0.001f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToBoard));
 
 		yield return new WaitForSeconds (1.5f);
 
@@ -164,24 +164,24 @@ public class MovieCamera : MonoBehaviour {
 
 		// Five pans follow, each moving x by 20 (from 20 to 100) at y -59 and z 1562, with a 0.8
 		// second hold after each.
-		List<TransitionData> data18 = new List<TransitionData>() {new TransitionData(new Vector3 (20, -59, 1562), transform, 18, TransitionTurnBackType.NONE, "18", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data18));
+		List<TransitionData> panToX20 = new List<TransitionData>() {new TransitionData(new Vector3 (20, -59, 1562), transform, 18, TransitionTurnBackType.NONE, "18", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToX20));
 		yield return new WaitForSeconds (0.8f);
 
-		List<TransitionData> data19 = new List<TransitionData>() {new TransitionData(new Vector3 (40, -59, 1562), transform, 19, TransitionTurnBackType.NONE, "19", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data19));
+		List<TransitionData> panToX40 = new List<TransitionData>() {new TransitionData(new Vector3 (40, -59, 1562), transform, 19, TransitionTurnBackType.NONE, "19", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToX40));
 		yield return new WaitForSeconds (0.8f);
 
-		List<TransitionData> data20 = new List<TransitionData>() {new TransitionData(new Vector3 (60, -59, 1562), transform, 20, TransitionTurnBackType.NONE, "20", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data20));
+		List<TransitionData> panToX60 = new List<TransitionData>() {new TransitionData(new Vector3 (60, -59, 1562), transform, 20, TransitionTurnBackType.NONE, "20", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToX60));
 		yield return new WaitForSeconds (0.8f);
 
-		List<TransitionData> data23 = new List<TransitionData>() {new TransitionData(new Vector3 (80, -59, 1562), transform, 23, TransitionTurnBackType.NONE, "23", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data23));
+		List<TransitionData> panToX80 = new List<TransitionData>() {new TransitionData(new Vector3 (80, -59, 1562), transform, 23, TransitionTurnBackType.NONE, "23", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToX80));
 		yield return new WaitForSeconds (0.8f);
 
-		List<TransitionData> data24 = new List<TransitionData>() {new TransitionData(new Vector3 (100, -59, 1562), transform, 24, TransitionTurnBackType.NONE, "24", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data24));
+		List<TransitionData> panToX100 = new List<TransitionData>() {new TransitionData(new Vector3 (100, -59, 1562), transform, 24, TransitionTurnBackType.NONE, "24", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (panToX100));
 		yield return new WaitForSeconds (0.8f);
 
 
@@ -189,19 +189,19 @@ public class MovieCamera : MonoBehaviour {
 
 		// Moves the camera back to x -12.5 and y 39.2, but to z -277, far from the board's z near
 		// 1562.
-		List<TransitionData> data17 = new List<TransitionData>() {new TransitionData(new Vector3 (-12.5f, 39.2f, -277), transform, 17, TransitionTurnBackType.NONE, "17", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data17));
+		List<TransitionData> pullBack = new List<TransitionData>() {new TransitionData(new Vector3 (-12.5f, 39.2f, -277), transform, 17, TransitionTurnBackType.NONE, "17", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (pullBack));
 
 		yield return new WaitForSeconds (0.4f);
 
 
 		// This pan is started without yielding, so it runs alongside the gPlayNumber fade below.
 		// The coroutine ends when that fade completes.
-		List<TransitionData> data21 = new List<TransitionData>() {new TransitionData(new Vector3 (-9.5f, 39.2f, -277), transform, 21, TransitionTurnBackType.NONE, "21", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
-		StartCoroutine (TransitionHelper.instance.doAnimations (data21));
+		List<TransitionData> finalPan = new List<TransitionData>() {new TransitionData(new Vector3 (-9.5f, 39.2f, -277), transform, 21, TransitionTurnBackType.NONE, "21", TransitionType.POSITION, 0.002f, 10, TransitionCurve.Exponential)};
+		StartCoroutine (TransitionHelper.instance.doAnimations (finalPan));
 
-		List<TransitionData> data22 = new List<TransitionData>() {new TransitionData (Color.white, gPlayNumber, 22, TransitionTurnBackType.NONE, "22", 0.005f, 10, TransitionCurve.Exponential)};
-		yield return StartCoroutine (TransitionHelper.instance.doAnimations (data22));
+		List<TransitionData> gPlayNumberFade = new List<TransitionData>() {new TransitionData (Color.white, gPlayNumber, 22, TransitionTurnBackType.NONE, "22", 0.005f, 10, TransitionCurve.Exponential)};
+		yield return StartCoroutine (TransitionHelper.instance.doAnimations (gPlayNumberFade));
 
 	}
 }

@@ -13,7 +13,7 @@ public class MovieInitialNumber : MonoBehaviour {
 
     private IEnumerator doAnimation() { 
 
-        List<TransitionData> data = new List<TransitionData>() { 
+        List<TransitionData> growAnimation = new List<TransitionData>() { 
             new TransitionData(new Vector3(1.3f,1.3f,1f), 
             this.transform, this.gameObject.GetInstanceID(), 
             TransitionTurnBackType.WITHANIMATION, 
@@ -23,12 +23,12 @@ public class MovieInitialNumber : MonoBehaviour {
         
         // Waiting on the nested coroutine holds the one-second pause and the move until the scale
         // animation has finished.
-        yield return StartCoroutine(TransitionHelper.instance.doAnimations(data));
+        yield return StartCoroutine(TransitionHelper.instance.doAnimations(growAnimation));
         
         yield return new WaitForSeconds(1f);
         
         // The destination is a fixed vector, so it does not follow later layout changes.
-        List<TransitionData> data2 = new List<TransitionData>() { 
+        List<TransitionData> moveAnimation = new List<TransitionData>() { 
             new TransitionData(new Vector3(16.13f,-59.03f,12.66003f), 
             this.transform, this.transform.GetInstanceID(), 
             TransitionTurnBackType.NONE, 
@@ -36,7 +36,7 @@ public class MovieInitialNumber : MonoBehaviour {
             TransitionType.POSITION, 0.0001f, 0.01f, TransitionCurve.Exponential)
         };
         
-        yield return StartCoroutine(TransitionHelper.instance.doAnimations(data2));
+        yield return StartCoroutine(TransitionHelper.instance.doAnimations(moveAnimation));
 
         
     }

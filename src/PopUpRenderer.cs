@@ -21,8 +21,8 @@ public class PopUpRenderer : MonoBehaviour
 	bool isDestroying;
 	//Simply Graphical Effects of the Animation. No logic and time bound.
 	List<TransitionData> transitionDataIntermediate;
-	List<TransitionData> transitionData;
-	List<TransitionData> transitionData2;
+	List<TransitionData> transitionDataNormal;
+	List<TransitionData> transitionDataPopUp;
 	List<TransitionData> transitionDataDestroy;
 	Vector3 intermediateSize = new Vector3(1.3f, 1.3f, 1f);
 
@@ -34,8 +34,8 @@ public class PopUpRenderer : MonoBehaviour
 			popUps = new Stack<GameObject>(7);
 			popUpHolders = new Stack<GameObject>(7);
 			transitionDataIntermediate = new List<TransitionData>(1){new TransitionData(intermediateSize, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp1", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth)}; 
-			transitionData = new List<TransitionData>(1){new TransitionData(Vector3.one, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp2", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth)}; 
-			transitionData2 = new List<TransitionData>(1){new TransitionData(Vector3.one, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp3", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth)}; 
+			transitionDataNormal = new List<TransitionData>(1){new TransitionData(Vector3.one, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp2", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth)}; 
+			transitionDataPopUp = new List<TransitionData>(1){new TransitionData(Vector3.one, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp3", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth)}; 
 			transitionDataDestroy = new List<TransitionData>(2){new TransitionData(Vector3.zero, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp4", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth), new TransitionData(Vector3.zero, transform, transform.GetInstanceID(), TransitionTurnBackType.NONE, "popUp4", TransitionType.SCALE, 20f, 10f, TransitionCurve.Smooth)};
 		}
 	}
@@ -91,11 +91,11 @@ public class PopUpRenderer : MonoBehaviour
 				transitionDataIntermediate[0].actionObject = popUpHolder.transform;
 				transitionDataIntermediate[0].actionObjectId = popUpHolder.transform.GetInstanceID();
 				yield return StartCoroutine(TransitionHelper.instance.doAnimations(transitionDataIntermediate));
-				transitionData[0].actionObject = popUpHolder.transform;
-				transitionData[0].actionObjectId = popUpHolder.GetInstanceID();
+				transitionDataNormal[0].actionObject = popUpHolder.transform;
+				transitionDataNormal[0].actionObjectId = popUpHolder.GetInstanceID();
 				// The scale back to normal runs without being awaited while the pop-up itself
 				// loads.
-				StartCoroutine(TransitionHelper.instance.doAnimations(transitionData));
+				StartCoroutine(TransitionHelper.instance.doAnimations(transitionDataNormal));
 			}
 			else
 			{
@@ -135,9 +135,9 @@ public class PopUpRenderer : MonoBehaviour
 			//Handle the Animation for the middle
 			if(withAnimation)
 			{
-				transitionData2[0].actionObject = popUp.transform;
-				transitionData2[0].actionObjectId = popUp.transform.GetInstanceID();
-				yield return StartCoroutine(TransitionHelper.instance.doAnimations(transitionData2));
+				transitionDataPopUp[0].actionObject = popUp.transform;
+				transitionDataPopUp[0].actionObjectId = popUp.transform.GetInstanceID();
+				yield return StartCoroutine(TransitionHelper.instance.doAnimations(transitionDataPopUp));
 			}
 			else
 			{
