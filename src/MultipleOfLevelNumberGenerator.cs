@@ -96,11 +96,11 @@ public class MultipleOfLevelNumberGenerator : MonoBehaviour
 
 	private void generateNumberObject(int number, float speed=0.5f)
 	{
-		GameObject gameObject=ObjectPooler.instance.requestGameObject(Constants.numberDisplayButton, true);
-		gameObject.transform.SetParent(numberObjectParent);
+		GameObject numberObject=ObjectPooler.instance.requestGameObject(Constants.numberDisplayButton, true);
+		numberObject.transform.SetParent(numberObjectParent);
 		// The pooled button must already be in numberButtonCache under its instance ID, or this
 		// lookup throws.
-		NumberButton numberButton=NumberButton.numberButtonCache[gameObject.GetInstanceID()];
+		NumberButton numberButton=NumberButton.numberButtonCache[numberObject.GetInstanceID()];
 		if(!FTEManager.instance.isBonusLevelNotFirstTime)
 		{
 			numberButton.setMoveAnimationPosition(Vector3.zero);

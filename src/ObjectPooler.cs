@@ -30,7 +30,7 @@ public class ObjectPooler : MonoBehaviour
 			{
 				Object resourceLoaded=loadResource(serializableGO.name);
 
-				GameObject gameObject=getGameObject(serializableGO.name, resourceLoaded);
+				GameObject firstObject=getGameObject(serializableGO.name, resourceLoaded);
 
 				// Each name keeps a stack of idle objects and a map of active objects by instance
 				// ID, so a return to the pool needs the name and the ID.
@@ -45,13 +45,13 @@ public class ObjectPooler : MonoBehaviour
 				// use, not kept in the idle stack.
 				if(serializableGO.timeToDeactivate!=0)
 				{
-					activeGameObjects[gameObject.GetInstanceID()]=gameObject;
-					gameObject.SetActive(true);
+					activeGameObjects[firstObject.GetInstanceID()]=firstObject;
+					firstObject.SetActive(true);
 				}
 				else
 				{
-				gameObject.SetActive(false);
-				gameObjects.Push(gameObject);
+				firstObject.SetActive(false);
+				gameObjects.Push(firstObject);
 				}
 				
 				// Runs numberOfInstances - 1 times because one object was already made above,

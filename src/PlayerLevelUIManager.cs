@@ -100,18 +100,18 @@ public class PlayerLevelUIManager : MonoBehaviour
 	{
 		// The x scale is used for both axes, so the shrink and grow vectors stay uniform even if
 		// the text was scaled unevenly.
-		float originalPlayerLevelTextY = playerLevelText.transform.localScale.x;
-		float originalPlayerLevelNumberY = playerLevelNumber.transform.localScale.x;
+		float originalPlayerLevelTextScale = playerLevelText.transform.localScale.x;
+		float originalPlayerLevelNumberScale = playerLevelNumber.transform.localScale.x;
 		originalFontSize = playerLevelText.fontSize;
 		originalTextVector = playerLevelText.transform.localScale;
 		originalNumberVector = playerLevelNumber.transform.localScale;
 		
 		// With a starting scale of 1, the text shrinks to 0.5 and grows to 1.5 before going back
 		// to its saved scale.
-		float smallText = 0.5f * originalPlayerLevelTextY;
-		float smallNumber = 0.5f * originalPlayerLevelNumberY;
-		float bigText = 1.5f * originalPlayerLevelTextY;
-		float bigNumber = 1.5f * originalPlayerLevelNumberY;
+		float smallText = 0.5f * originalPlayerLevelTextScale;
+		float smallNumber = 0.5f * originalPlayerLevelNumberScale;
+		float bigText = 1.5f * originalPlayerLevelTextScale;
+		float bigNumber = 1.5f * originalPlayerLevelNumberScale;
 		//Temp too heavy texts
 		smallTextVector = new Vector3(smallText, smallText, 1);
 		smallNumberVector = new Vector3(smallNumber, smallNumber, 1);
@@ -125,15 +125,15 @@ public class PlayerLevelUIManager : MonoBehaviour
 	void initializeUI(PlayerLevel currentLevel, PlayerLevel? nextLevel, long points)
 	{
 		this.currentLevel = currentLevel;
-		float ang = 0f;
+		float fillAmount = 0f;
 		// With no next level the bar stays empty.
 		this.nextLevel = nextLevel;
 		if (nextLevel.HasValue)
 		{
-			ang = getFillAmount(currentLevel, nextLevel.Value, points);
+			fillAmount = getFillAmount(currentLevel, nextLevel.Value, points);
 		}
 		currentPoints = points;
-		progressBar.fillAmount = ang;
+		progressBar.fillAmount = fillAmount;
 		playerLevelTextChangeHandler(currentLevel);
 		// The rank number comes from PlayerLevelManager and not from the level passed in.
 		playerLevelNumber.text = PlayerLevelManager.instance.getRankIndex().ToString();
@@ -369,7 +369,6 @@ public class PlayerLevelUIManager : MonoBehaviour
 		// float division by zero.
 		long currentPointsSinceRankAchieved = currentPoints - rank;
 		long currentLevelPointsRequired = (int)nextPlayerLevel.Value - rank;
-		float ang = (float)currentPointsSinceRankAchieved/(float)currentLevelPointsRequired;
-		return ang;
+		return (float)currentPointsSinceRankAchieved/currentLevelPointsRequired;
 	}
 }

@@ -98,9 +98,9 @@ public class TappyNumber : MonoBehaviour
 
         // Every other trigger must be registered in Operation.operationMap, or this lookup throws
         // KeyNotFoundException.
-        LevelTaskData eventData = Operation.operationMap[other.gameObject.GetInstanceID()].taskData;
+        LevelTaskData taskData = Operation.operationMap[other.gameObject.GetInstanceID()].taskData;
 
-        Task operationTask = eventData.getTask();
+        Task operationTask = taskData.getTask();
         // Disabling the collider keeps the same operation from applying twice.
         other.enabled = false;
         long prevNumber = currentNumber;

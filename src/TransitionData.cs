@@ -97,16 +97,16 @@ public class TransitionData {
         this.type = TransitionType.COUNTER;
     }
 
-    public TransitionData(long finalCount, Text textMesh, int instanceId, TransitionTurnBackType turnBackType, string mutexName, float speed = 20, float turnBackSpeed = 10, TransitionCurve curve = TransitionCurve.Smooth) {
-        init(finalCount, textMesh, instanceId, turnBackType, mutexName, speed, turnBackSpeed, curve);
+    public TransitionData(long finalCount, Text text, int instanceId, TransitionTurnBackType turnBackType, string mutexName, float speed = 20, float turnBackSpeed = 10, TransitionCurve curve = TransitionCurve.Smooth) {
+        init(finalCount, text, instanceId, turnBackType, mutexName, speed, turnBackSpeed, curve);
         this.type = TransitionType.COUNTER;
     }
 
     /// <summary>
     /// TEXTREAD is only offered for UI Text, not for TextMesh.
     /// </summary>
-    public TransitionData(String finalText, Text textMesh, int instanceId, TransitionTurnBackType turnBackType, string mutexName, float speed = 20, float turnBackSpeed = 10, TransitionCurve curve = TransitionCurve.Smooth) {
-        init(finalText, textMesh, instanceId, turnBackType, mutexName, speed, turnBackSpeed, curve);
+    public TransitionData(String finalText, Text text, int instanceId, TransitionTurnBackType turnBackType, string mutexName, float speed = 20, float turnBackSpeed = 10, TransitionCurve curve = TransitionCurve.Smooth) {
+        init(finalText, text, instanceId, turnBackType, mutexName, speed, turnBackSpeed, curve);
         this.type = TransitionType.TEXTREAD;
     }
 
