@@ -97,9 +97,7 @@ public class BonusLevel1Data
 
         if( bonusLevelIndex < 0 )
         {
-            int cnt = allBonusLevels[difficulty].Count;
-
-            bonusLevelIndex = UnityEngine.Random.Range( 0, cnt );
+            bonusLevelIndex = UnityEngine.Random.Range( 0, allBonusLevels[difficulty].Count );
         }
 
         if( bonusLevelIndex >= allBonusLevels[difficulty].Count )

@@ -51,13 +51,12 @@ public class CloudDataListener : OnStateLoadedListener
     /// An empty side defers to the other side. When both have entries, they are merged key by key.
     /// </summary>
     public static IDictionary decideDataToUse(IDictionary cloudData, IDictionary localData) {
-        IDictionary mergedData = localData;
         if (cloudData == null || cloudData.Count == 0) {
-            return mergedData;
-        } else if (mergedData == null || mergedData.Count == 0) {
+            return localData;
+        } else if (localData == null || localData.Count == 0) {
             return cloudData;
         } else {
-            return mergeData(mergedData, cloudData);
+            return mergeData(localData, cloudData);
         }
     }
 

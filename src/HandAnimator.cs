@@ -45,10 +45,10 @@ public class HandAnimator : MonoBehaviour
 	{
 		targetPositions = new Dictionary<int,Vector3> (4);
 		
-		targetPositions [0] = new Vector3 ((float)2.5, -0.737f, 0);
-		targetPositions [180] = new Vector3 ((float)-1.5, -0.737f, 0);
-		targetPositions [90] = new Vector3 ((float)0.91, 1, 0);
-		targetPositions [270] = new Vector3 ((float)0.91, -2.5f, 0);
+		targetPositions [0] = new Vector3 (2.5f, -0.737f, 0);
+		targetPositions [180] = new Vector3 (-1.5f, -0.737f, 0);
+		targetPositions [90] = new Vector3 (0.91f, 1, 0);
+		targetPositions [270] = new Vector3 (0.91f, -2.5f, 0);
 	}
 
 	void OnEnable ()

@@ -7,8 +7,8 @@ using System.Collections.Generic;
 /// </summary>
 public class Hub : MonoBehaviour
 {
-	public UnityEngine.Vector3 visiblePosition;
-	public UnityEngine.Vector3 invisiblePosition;
+	public Vector3 visiblePosition;
+	public Vector3 invisiblePosition;
 
 	public bool socialScreen;
 	public bool levelPackScreen;
@@ -26,7 +26,7 @@ public class Hub : MonoBehaviour
 	void Start ()
 	{
 		// This is the camera width in units for a view 16 units high, e.g. 9 at a 9:16 screen.
-		float currentAspectRatio = (float)Screen.width / (float)Screen.height;
+		float currentAspectRatio = (float)Screen.width / Screen.height;
 		float calculatedCameraWidth = currentAspectRatio * 16;
 		
 		// The width beyond 9 units is scaled by 70, e.g. at 3:4 the width is 12, giving (12-9)*70

@@ -249,9 +249,7 @@ public class LevelEndManager : MonoBehaviour
 
 		int timeGiven = currentLevel.getTimeGiven ();
 		
-		int timeTaken = (int)(timeGiven - time); 
-		
-		return timeTaken;
+		return (int)(timeGiven - time);
 	}
 
 	/// <summary>

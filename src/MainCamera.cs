@@ -172,7 +172,7 @@ public class MainCamera : MonoBehaviour {
 
     void initializeLanguageKey() {
         if (PlayerPrefs.HasKey(languageFirstTimeKey)) {
-            isLanguageSelectionNotFirstTime = PlayerPrefs.GetInt(languageFirstTimeKey) == 1 ? true : false;
+            isLanguageSelectionNotFirstTime = PlayerPrefs.GetInt(languageFirstTimeKey) == 1;
         } else {
             // On first run the key is written as 0 so it exists from then on.
             saveLanguageSetKey();
@@ -297,7 +297,7 @@ public class MainCamera : MonoBehaviour {
 	private void handleRightLiveSwipe(Vector2 velocity, Vector2 initialPosition, Vector2 currentPosition) {
 		// Live dragging only moves while x is inside the pack's page range, with 0.5 slack at the
 		// far end.
-		if (transform.localPosition.x > -7.1f && transform.localPosition.x < ((levelPackProps[screen].upperBound - 1) * 6.2f + 0.5f)) {
+		if (transform.localPosition.x > -7.1f && transform.localPosition.x < ((levelPackProps[screen].upperBound - 1) * offsetToMove + 0.5f)) {
 			float deltaX = ((initialPosition.x - currentPosition.x) / Screen.width);
 			// Drag distance is scaled to 4 world units per full screen width.
 			transform.localPosition = new Vector3(transform.localPosition.x + deltaX * 4, transform.localPosition.y, transform.localPosition.z);
@@ -309,12 +309,11 @@ public class MainCamera : MonoBehaviour {
 		// Converts x to a page index by rounding; x = 6.0 gives (6.0 + 6.42603) / 6.2 + 0.5 ≈
 		// 2.50, so page 2.
 		float translation = transform.localPosition.x + 6.42603f;
-		int intValue = (int)(translation / offsetToMove + 0.5f);
-		levelPackProps[screen].currentScreenId = intValue;
+		levelPackProps[screen].currentScreenId = (int)(translation / offsetToMove + 0.5f);
 	}
 
 	private void handleLeftLiveSwipe(Vector2 velocity, Vector2 initialPosition, Vector2 currentPosition) {
-		if (transform.localPosition.x > -7.1f && transform.localPosition.x < ((levelPackProps[screen].upperBound - 1) * 6.2f + 0.5f)) {
+		if (transform.localPosition.x > -7.1f && transform.localPosition.x < ((levelPackProps[screen].upperBound - 1) * offsetToMove + 0.5f)) {
 			float deltaX = ((initialPosition.x - currentPosition.x) / Screen.width);
 			transform.localPosition = new Vector3(transform.localPosition.x + deltaX * 4, transform.localPosition.y, transform.localPosition.z);
 			updatePage();

@@ -39,12 +39,12 @@ public class SceneGenerator : MonoBehaviour {
 		Dictionary<WorldParameter, string> shortPiece = new Dictionary<WorldParameter, string>() { { WorldParameter.LENGTH, "6" } };
 		Dictionary<WorldParameter, string> longPiece = new Dictionary<WorldParameter, string>() { { WorldParameter.LENGTH, "8" } };
 		new World(WorldDifficulty.EASY, "WorldEasy1", (string)null, null, shortPiece, true);
-		new World(WorldDifficulty.EASY, "WorldEasy2", (string)null, "WorldEasy1", shortPiece);
-		new World(WorldDifficulty.EASY, "WorldEasy3", (string)null, "WorldEasy2", longPiece);
-		new World(WorldDifficulty.MEDIUM, "WorldMedium1", (string)null, "WorldEasy3", shortPiece);
-		new World(WorldDifficulty.MEDIUM, "WorldMedium2", (string)null, "WorldMedium1", longPiece);
-		new World(WorldDifficulty.HARD, "WorldHard1", (string)null, "WorldMedium2", shortPiece);
-		new World(WorldDifficulty.HARD, "WorldHard2", (string)null, "WorldHard1", longPiece, false, true);
+		new World(WorldDifficulty.EASY, "WorldEasy2", null, "WorldEasy1", shortPiece);
+		new World(WorldDifficulty.EASY, "WorldEasy3", null, "WorldEasy2", longPiece);
+		new World(WorldDifficulty.MEDIUM, "WorldMedium1", null, "WorldEasy3", shortPiece);
+		new World(WorldDifficulty.MEDIUM, "WorldMedium2", null, "WorldMedium1", longPiece);
+		new World(WorldDifficulty.HARD, "WorldHard1", null, "WorldMedium2", shortPiece);
+		new World(WorldDifficulty.HARD, "WorldHard2", null, "WorldHard1", longPiece, false, true);
 	}
 
 	public void handleGameStarted() {

@@ -40,8 +40,6 @@ public class World {
     int successCount = 1, failureCount = 1;
     float successRatio = 1, weightedSuccessRatio = 1;
 
-    static World tempWorld = null;
-
     /// <summary>
     /// Starts as null, so the first world built loads the saved map from DataManager.
     /// </summary>
@@ -297,11 +295,8 @@ public class World {
         }
     }
 
-    /// <summary>
-    /// tempWorld is a shared static, so two swaps must not overlap.
-    /// </summary>
     static void swap(List<World> difficultyWorlds, int i, int j) {
-        tempWorld = difficultyWorlds[i];
+        World tempWorld = difficultyWorlds[i];
         difficultyWorlds[i] = difficultyWorlds[j];
         difficultyWorlds[j] = tempWorld;
         difficultyWorlds[j].index = j;
